@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevOpt;
-using DevOpt.Comm;
-using DevOpt.LanguageHandle;
 using System.Globalization;
 using WinCtls;
 using System.Data;
