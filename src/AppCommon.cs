@@ -25,7 +25,7 @@ namespace AppClient
         /// </summary>
         public static void InitiSystemSet()
         {
-            string path = Path.Combine(Application.StartupPath, "SystemSet.xml");
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemSet.xml");
 
             if (File.Exists(path))
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,22 +20,44 @@ namespace AppClient.Tests
     {
         public const int DevicePort = 15000;
         public FrmMain Main;
+        /// <summary>Exceptions the program's UI thread did not handle.</summary>
+        public readonly List<Exception> Errors = new List<Exception>();
         Process _device;
         readonly List<string> _lines = new List<string>();
 
+        /// <summary>This test assembly's folder, which holds the program, its database and the stand-in.</summary>
+        public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+
         public App()
         {
+            // The program opens its database beside the running exe, here the test host.
+            File.Copy(Path.Combine(Folder, "database.dll"), Path.Combine(Application.StartupPath, "database.dll"), true);
             SystemSetting set = new SystemSetting();
             set.DevPort = DevicePort;
-            using (FileStream fs = File.Create(Path.Combine(Application.StartupPath, "SystemSet.xml")))
+            using (FileStream fs = File.Create(Path.Combine(Folder, "SystemSet.xml")))
                 new XmlSerializer(typeof(SystemSetting)).Serialize(fs, set);
 
-            Thread ui = new Thread(() => typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null));
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    Application.ThreadException += (s, e) => Errors.Add(e.Exception);
+                    typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
 
-            WaitFor(() => (Main = Application.OpenForms.OfType<FrmMain>().FirstOrDefault()) != null && Main.IsHandleCreated && Main.Visible);
+            WaitFor(() => error != null || (Main = Application.OpenForms.OfType<FrmMain>().FirstOrDefault()) != null && Main.IsHandleCreated && Main.Visible);
+            Assert.Null(error);
+            // Load ends by setting the language's texts.
+            WaitFor(() => CSysMess.CurDevRow != null && Ui(() => Item("btn_Adv").Text) == AppCommon.GetText("C0012"));
         }
 
         public void Ui(Action action)
@@ -57,9 +80,21 @@ namespace AppClient.Tests
             return Find<T>(Main, name);
         }
 
+        /// <summary>A status-bar item or drop-down item by name.</summary>
         public ToolStripItem Item(string name)
         {
-            return Ui(() => Find<StatusStrip>("Status").Items.Find(name, true).FirstOrDefault());
+            return Ui(() => Items(Find<StatusStrip>("Status").Items).FirstOrDefault(i => i.Name == name));
+        }
+
+        static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem)
+                    foreach (ToolStripItem sub in Items(((ToolStripDropDownItem)item).DropDownItems))
+                        yield return sub;
+            }
         }
 
         /// <summary>Calls a control's protected On* method (a click, a mouse event) on the UI thread.</summary>
@@ -67,6 +102,31 @@ namespace AppClient.Tests
         {
             Ui(() => target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
                 null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args));
+        }
+
+        /// <summary>True when the status icon shows the program's image of that name ("online", "offline").</summary>
+        public bool StateIs(string image)
+        {
+            Bitmap expected = (Bitmap)typeof(FrmMain).Assembly.GetType("AppClient.Properties.Resources")
+                .GetProperty(image, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            return Ui(() => ((Bitmap)Item("btn_State").Image).GetPixel(0, 0)) == expected.GetPixel(0, 0);
+        }
+
+        /// <summary>Types a value into a number box (UpDownText) and presses Enter, as a user does.</summary>
+        public void TypeInto(Control upDown, string text)
+        {
+            TextBox box = Ui(() => upDown.Controls.OfType<TextBox>().First());
+            Ui(() => box.Text = text);
+            Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>Opens the EQ page (custom mode) when the sound panel covers it.</summary>
+        public Frm001 EqPage()
+        {
+            if (Find<Form>("Frm001a") != null)
+                Raise(Find<Control>("lbl_Custom"), "OnClick", EventArgs.Empty);
+            WaitFor(() => Find<Form>("Frm001a") == null && Find<Form>("FrmProcess") == null);
+            return Find<Frm001>("Frm001");
         }
 
         public static void WaitFor(Func<bool> condition, int ms = 15000)
@@ -90,7 +150,7 @@ namespace AppClient.Tests
             StopDevice();
             _device = Process.Start(new ProcessStartInfo("mono", "DspDevice.exe " + DevicePort + " " + model)
             {
-                WorkingDirectory = Application.StartupPath,
+                WorkingDirectory = Folder,
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
@@ -133,6 +193,7 @@ namespace AppClient.Tests
         public void Dispose()
         {
             StopDevice();
+            File.Delete(Path.Combine(Application.StartupPath, "database.dll"));
         }
     }
 
