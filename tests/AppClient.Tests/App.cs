@@ -193,7 +193,6 @@ namespace AppClient.Tests
         public void Dispose()
         {
             StopDevice();
-            File.Delete(Path.Combine(Application.StartupPath, "database.dll"));
         }
     }
 
