@@ -935,6 +935,7 @@ namespace AppClient
             this.btn_Connect.Name = "btn_Connect";
             this.btn_Connect.Size = new System.Drawing.Size(100, 34);
             this.btn_Connect.Text = "Connect";
+            this.btn_Connect.ButtonClick += new System.EventHandler(this.btn_Connect_ButtonClick);
             // 
             // ts_Usb
             // 

@@ -2006,6 +2006,7 @@ namespace AppClient
         private void btn_Mix_Click(object sender, EventArgs e)
         {
             Frm002 frm = new Frm002();
+            frm.SetLanguage();
             frm.ShowDialog();
         }
 
