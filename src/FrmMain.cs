@@ -1611,6 +1611,9 @@ namespace AppClient
             if (_chn == "Out6")
                 _linkChn = "Out7";
 
+            if (_chn == "Out8")
+                _linkChn = "Out9";
+
             Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
 
             f001.Channel = _chn;
@@ -1628,6 +1631,10 @@ namespace AppClient
                 f001.LinkChn = _linkChn;
             }
             else if (_link78 && _chn == "Out6")
+            {
+                f001.LinkChn = _linkChn;
+            }
+            else if (_link910 && _chn == "Out8")
             {
                 f001.LinkChn = _linkChn;
             }
