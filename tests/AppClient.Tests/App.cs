@@ -23,6 +23,7 @@ namespace AppClient.Tests
         /// <summary>Exceptions the program's UI thread did not handle.</summary>
         public readonly List<Exception> Errors = new List<Exception>();
         Process _device;
+        int _model;
         readonly List<string> _lines = new List<string>();
 
         /// <summary>This test assembly's folder, which holds the program, its database and the stand-in.</summary>
@@ -144,7 +145,7 @@ namespace AppClient.Tests
             get { return Ui(() => CSysMess.CurDevRow["mess"] as DevMess); }
         }
 
-        /// <summary>Starts the stand-in (stopping a running one) and waits until the program has read it.</summary>
+        /// <summary>Starts the stand-in (stopping a running one); Online waits until the program has read it.</summary>
         public void StartDevice(int model)
         {
             StopDevice();
@@ -156,6 +157,28 @@ namespace AppClient.Tests
             });
             _device.OutputDataReceived += (s, e) => { lock (_lines) if (e.Data != null) _lines.Add(e.Data); };
             _device.BeginOutputReadLine();
+            _model = model;
+        }
+
+        /// <summary>
+        /// Has the program online with the stand-in as that model, done reading. A stand-in of another model (or
+        /// none) is started while the program is disconnected (Connect button), so that it identifies it again.
+        /// </summary>
+        public void Online(int model)
+        {
+            ToolStripSplitButton connect = (ToolStripSplitButton)Item("btn_Connect");
+            if (_device == null || _device.HasExited || _model != model)
+            {
+                if (CSysMess.Connected)
+                    Ui(() => connect.PerformButtonClick());
+                StopDevice();
+                DeviceLines();
+                StartDevice(model);
+                WaitFor(() => { lock (_lines) return _lines.Any(l => l.Contains("listening")); });
+            }
+            if (!CSysMess.Connected)
+                Ui(() => connect.PerformButtonClick());
+            WaitFor(() => Mess.Online && Mess.DevInf.ProId == model && Find<Form>("FrmProcess") == null, 30000);
         }
 
         public void StopDevice()
