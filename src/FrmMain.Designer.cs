@@ -84,6 +84,8 @@ namespace AppClient
             this.btn_Adv = new System.Windows.Forms.ToolStripSplitButton();
             this.btn_Lang = new System.Windows.Forms.ToolStripMenuItem();
             this.btn_Mix = new System.Windows.Forms.ToolStripMenuItem();
+            this.cm_ExportParm = new System.Windows.Forms.ToolStripMenuItem();
+            this.cm_ImportParm = new System.Windows.Forms.ToolStripMenuItem();
             this.lbl_Fir = new System.Windows.Forms.ToolStripStatusLabel();
             this.tm = new WinCtls.MyTimer();
             this.tm_OnlineTest = new WinCtls.MyTimer();
@@ -958,7 +960,9 @@ namespace AppClient
             this.btn_Adv.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.btn_Adv.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btn_Lang,
-            this.btn_Mix});
+            this.btn_Mix,
+            this.cm_ExportParm,
+            this.cm_ImportParm});
             this.btn_Adv.Image = ((System.Drawing.Image)(resources.GetObject("btn_Adv.Image")));
             this.btn_Adv.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btn_Adv.Name = "btn_Adv";
@@ -981,6 +985,20 @@ namespace AppClient
             this.btn_Mix.Tag = "L003";
             this.btn_Mix.Text = "路由设置";
             this.btn_Mix.Click += new System.EventHandler(this.btn_Mix_Click);
+            // 
+            // cm_ExportParm
+            // 
+            this.cm_ExportParm.Name = "cm_ExportParm";
+            this.cm_ExportParm.Size = new System.Drawing.Size(124, 22);
+            this.cm_ExportParm.Text = "导出参数";
+            this.cm_ExportParm.Click += new System.EventHandler(this.cm_ExportParm_Click);
+            // 
+            // cm_ImportParm
+            // 
+            this.cm_ImportParm.Name = "cm_ImportParm";
+            this.cm_ImportParm.Size = new System.Drawing.Size(124, 22);
+            this.cm_ImportParm.Text = "导入参数";
+            this.cm_ImportParm.Click += new System.EventHandler(this.cm_ImportParm_Click);
             // 
             // lbl_Fir
             // 
@@ -1104,6 +1122,8 @@ namespace AppClient
         private System.Windows.Forms.ToolStripSplitButton btn_Adv;
         private System.Windows.Forms.ToolStripMenuItem btn_Mix;
         private System.Windows.Forms.ToolStripMenuItem btn_Lang;
+        private System.Windows.Forms.ToolStripMenuItem cm_ExportParm;
+        private System.Windows.Forms.ToolStripMenuItem cm_ImportParm;
         private System.Windows.Forms.ToolStripStatusLabel lbl_Fir;
         private WinCtls.MyPanel pnl;
         private WinCtls.MyBaseButton btn_Out5;
