@@ -146,6 +146,10 @@ namespace AppClient
         /// </summary>
         public static void TbCurrPreset(DevMess mess, DevArchive arch)
         {
+            // A slot without a preset (e.g. the current one of a presets file) leaves the values as they are.
+            if (arch == null)
+                return;
+
             CopyInto(mess.GainList, arch.GainList);
             CopyInto(mess.DelayList, arch.DelayList);
             CopyInto(mess.MixerList, arch.MixerList);

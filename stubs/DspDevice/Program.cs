@@ -125,6 +125,12 @@ namespace DspDevice
                     ProPresetCopy copy = Decode<ProPresetCopy>(d);
                     if (copy.SaveFlag == 2)
                         Store(copy.PresetNo);
+                    // A copy begins the presets import, slot by slot upwards: the slots from PresetNo on are emptied.
+                    for (uint i = copy.PresetNo; copy.SaveFlag == 1 && i < 32; i++)
+                    {
+                        _flags[i] = 0;
+                        _names[i] = "";
+                    }
                     Print(cmd + "copy preset=" + copy.PresetNo + " flag=" + copy.SaveFlag);
                     break;
                 case 0x1A:
