@@ -104,6 +104,12 @@ namespace AppClient.Tests
                 null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args));
         }
 
+        /// <summary>Raise without waiting, for an action that opens a modal dialog (answer it with AnswerMessage / AnswerFile).</summary>
+        public void RaiseLater(object target, string method, params object[] args)
+        {
+            Main.BeginInvoke((Action)(() => Raise(target, method, args)));
+        }
+
         /// <summary>True when the status icon shows the program's image of that name ("online", "offline").</summary>
         public bool StateIs(string image)
         {
@@ -184,10 +190,25 @@ namespace AppClient.Tests
             string text = null;
             box.Invoke((Action)(() =>
             {
-                text = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text }));
+                // Mono's message box draws its text itself: it is in a private field.
+                FieldInfo message = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                text = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text, message == null ? "" : (string)message.GetValue(box) }));
                 box.DialogResult = result;
             }));
             return text;
+        }
+
+        /// <summary>Answers the open file dialog (save or open) with that file, as a user types its name and presses the button.</summary>
+        public void AnswerFile(string path)
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)) != null);
+            box.Invoke((Action)(() =>
+            {
+                Control name = box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = path;
+                ((Button)box.AcceptButton).PerformClick();
+            }));
         }
 
         public void Dispose()
