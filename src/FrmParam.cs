@@ -58,7 +58,7 @@ namespace AppClient
             if (CSysMess.DB.NoExecSqlList(listsql))
             {
                 MessageBox.Show("删除成功！");
-                CSysMess.TextDt.AcceptChanges();
+                dt.AcceptChanges();
             }
             else
             {
@@ -84,7 +84,7 @@ namespace AppClient
             if (CSysMess.DB.NoExecSqlList(listsql))
             {
                 MessageBox.Show("保存成功！");
-                CSysMess.TextDt.AcceptChanges();
+                dt.AcceptChanges();
             }
             else
             {
