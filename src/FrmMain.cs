@@ -368,6 +368,12 @@ namespace AppClient
                 UdpRecSend.SetWait(true);
                 UdpRecSend.SendThClose();
                 UdpRecSend.CloseAll();
+                // Application.Restart (FrmLogin) closes the windows, then starts the program again: end after that.
+                if (e.CloseReason == CloseReason.ApplicationExitCall)
+                {
+                    Application.Idle += (s, a) => System.Environment.Exit(0);
+                    return;
+                }
                 System.Environment.Exit(0);
             }
             catch
