@@ -184,10 +184,39 @@ namespace AppClient.Tests
             string text = null;
             box.Invoke((Action)(() =>
             {
-                text = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text }));
+                // Mono's message box draws its message, kept in the field msgbox_text.
+                text = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { box.Text,
+                    box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) as string }));
                 box.DialogResult = result;
             }));
             return text;
+        }
+
+        /// <summary>Opens a dialog modally over the main window, as a caller would, and returns it once shown.</summary>
+        public T ShowDialog<T>() where T : Form, new()
+        {
+            T form = Ui(() => new T());
+            Main.BeginInvoke((Action)(() => form.ShowDialog(Main)));
+            WaitFor(() => Ui(() => form.Visible));
+            return form;
+        }
+
+        /// <summary>Clicks a button without waiting for what it opens (a message box, a file dialog).</summary>
+        public void Press(Control button)
+        {
+            Main.BeginInvoke((Action)(() => ((Button)button).PerformClick()));
+        }
+
+        /// <summary>Types a path into the open file dialog (a Form under Mono) and presses its Open button.</summary>
+        public void ChooseFile(string path)
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible)) != null);
+            Ui(() =>
+            {
+                box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)box.AcceptButton).PerformClick();
+            });
         }
 
         public void Dispose()
