@@ -221,6 +221,15 @@ namespace AppClient.Tests
             return text;
         }
 
+        /// <summary>Opens a dialog modally over the main window, as a caller would, and returns it once shown.</summary>
+        public T ShowDialog<T>() where T : Form, new()
+        {
+            T form = Ui(() => new T());
+            Main.BeginInvoke((Action)(() => form.ShowDialog(Main)));
+            WaitFor(() => Ui(() => form.Visible));
+            return form;
+        }
+
         /// <summary>Answers the open file dialog (save or open) with that file, as a user types its name and presses the button.</summary>
         public void AnswerFile(string path)
         {
