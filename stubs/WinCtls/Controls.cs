@@ -41,19 +41,21 @@ namespace WinCtls
             set { textStyle = value; Invalidate(); }
         }
 
+        /// <summary>The text is drawn unclipped, so a font taller than the label still shows.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
+            int a = (int)TextAlign;
+            TextFormatFlags f = TextFormatFlags.WordBreak | TextFormatFlags.NoClipping
+                | ((a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : (a & 0x444) != 0 ? TextFormatFlags.Right : 0)
+                | ((a & 0x070) != 0 ? TextFormatFlags.VerticalCenter : (a & 0x700) != 0 ? TextFormatFlags.Bottom : 0);
+            Rectangle r = ClientRectangle;
             if (textStyle == TextStyle.StaticText)
             {
-                int a = (int)TextAlign;
-                TextFormatFlags f = TextFormatFlags.WordBreak
-                    | ((a & 0x222) != 0 ? TextFormatFlags.HorizontalCenter : (a & 0x444) != 0 ? TextFormatFlags.Right : 0)
-                    | ((a & 0x070) != 0 ? TextFormatFlags.VerticalCenter : (a & 0x700) != 0 ? TextFormatFlags.Bottom : 0);
-                Rectangle r = ClientRectangle;
                 r.Offset(1, 1);
                 TextRenderer.DrawText(e.Graphics, Text, Font, r, Color.White, f);
+                r.Offset(-1, -1);
             }
-            base.OnPaint(e);
+            TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? ForeColor : SystemColors.GrayText, f);
         }
     }
 

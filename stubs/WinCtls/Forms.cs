@@ -7,6 +7,8 @@ namespace WinCtls
 {
     public class BaseForm : Form
     {
+        /// <summary>Kept but not applied: the pages are laid out at their design size, as with the maker's fonts.</summary>
+        public new SizeF AutoScaleDimensions { get; set; }
     }
 
     /// <summary>Dialog base with the frame settings of the maker's "Win8" style.</summary>
