@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using System.Threading;
 
 namespace DevOpt
 {
@@ -74,7 +75,8 @@ namespace DevOpt
                     OnLineState?.Invoke(key);
                     continue;
                 }
-                RecAckEvents?.Invoke(key, d[0]);
+                // Raised off the link's receive thread, so a handler that waits (a message box) holds no answer back.
+                ThreadPool.QueueUserWorkItem(s => RecAckEvents?.Invoke(key, d[0]));
             }
         }
     }
