@@ -222,9 +222,9 @@ namespace AppClient.Tests
         }
 
         /// <summary>Opens a dialog modally over the main window, as a caller would, and returns it once shown.</summary>
-        public T ShowDialog<T>() where T : Form, new()
+        public T ShowDialog<T>(Func<T> create) where T : Form
         {
-            T form = Ui(() => new T());
+            T form = Ui(create);
             Main.BeginInvoke((Action)(() => form.ShowDialog(Main)));
             WaitFor(() => Ui(() => form.Visible));
             return form;

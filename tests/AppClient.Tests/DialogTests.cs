@@ -48,7 +48,7 @@ namespace AppClient.Tests
             string saved = File.ReadAllText(Settings);
             string before = CSysMess.SystemSet.Port;
             Process socat = Plug();
-            FrmPortSelect dlg = app.ShowDialog<FrmPortSelect>();
+            FrmPortSelect dlg = app.ShowDialog(() => new FrmPortSelect());
             try
             {
                 MyComboBox port = app.Find<MyComboBox>(dlg, "cob_Port");
@@ -122,7 +122,7 @@ namespace AppClient.Tests
         {
             for (int i = 0; i < 2; i++)
             {
-                FrmLogin login = app.ShowDialog<FrmLogin>();
+                FrmLogin login = app.ShowDialog(() => new FrmLogin());
                 Button network = app.Find<Button>(login, "btn_NetWorking"), personal = app.Find<Button>(login, "btn_Personal");
                 string texts = app.Ui(() => login.Text + "|" + network.Text + "|" + personal.Text);
                 app.Ui(() => login.Close());
@@ -186,7 +186,7 @@ namespace AppClient.Tests
         {
             Func<string, int> count = where => app.Ui(() => CSysMess.DB.ExecSql("select * from Param where " + where).Rows.Count);
             int all = count("1=1");
-            FrmParam dlg = app.ShowDialog<FrmParam>();
+            FrmParam dlg = app.ShowDialog(() => new FrmParam());
             try
             {
                 DataGridView grid = app.Find<DataGridView>(dlg, "datagrid");

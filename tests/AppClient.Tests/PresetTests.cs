@@ -78,15 +78,6 @@ namespace AppClient.Tests
             App.WaitFor(() => app.DeviceLines().Any(l => l.Contains(text)));
         }
 
-        /// <summary>Shows a dialog modally over the main window, as its caller does.</summary>
-        T Open<T>(Func<T> create) where T : Form
-        {
-            T form = app.Ui(create);
-            app.Main.BeginInvoke((Action)(() => form.ShowDialog(app.Main)));
-            App.WaitFor(() => app.Ui(() => form.Visible));
-            return form;
-        }
-
         /// <summary>Types the name into the dialog's name box and presses OK.</summary>
         void Enter(Form form, string name)
         {
@@ -287,7 +278,7 @@ namespace AppClient.Tests
         {
             Online();
             Mode(true);
-            FrmAarhivea dlg = Open(() => new FrmAarhivea { ArcIndex = 9 });
+            FrmAarhivea dlg = app.ShowDialog(() => new FrmAarhivea { ArcIndex = 9 });
             Enter(dlg, " ");
             Assert.Contains(AppCommon.GetText("M0005"), app.AnswerMessage(DialogResult.OK));
             Enter(dlg, "现场");
@@ -303,7 +294,7 @@ namespace AppClient.Tests
             Assert.Equal(1, app.Mess.PresetFlag[9]);
             Assert.Equal(-2f, app.Mess.Aarhive[9].GainList["Out0"].Gain.Value);
 
-            dlg = Open(() => new FrmAarhivea { ArcIndex = 9, ArcName = "Live" });
+            dlg = app.ShowDialog(() => new FrmAarhivea { ArcIndex = 9, ArcName = "Live" });
             Enter(dlg, "Live");
             Assert.Contains(AppCommon.GetText("M0007"), app.AnswerMessage(DialogResult.No));
             Assert.True(app.Ui(() => dlg.Visible));
@@ -316,7 +307,7 @@ namespace AppClient.Tests
         public void The_eq_preset_dialog_saves_a_channels_eq_to_a_file_or_to_the_devices_eq_preset_slot()
         {
             Online();
-            Func<int, FrmEqPreseta> open = n => Open(() => new FrmEqPreseta { PresetIndex = n, Channel = "Out2", DevRow = CSysMess.CurDevRow });
+            Func<int, FrmEqPreseta> open = n => app.ShowDialog(() => new FrmEqPreseta { PresetIndex = n, Channel = "Out2", DevRow = CSysMess.CurDevRow });
             string dir = Path.Combine(Application.StartupPath, "EQPresets"), rock = Path.Combine(dir, "Rock.EOutI8"), jazz = Path.Combine(dir, "Jazz.EOutI8");
             File.Delete(rock);
             File.Delete(jazz);
@@ -339,7 +330,7 @@ namespace AppClient.Tests
             Assert.Contains(AppCommon.GetText("M0057"), app.AnswerMessage(DialogResult.OK));
             app.Raise(app.Find<Control>(dlg, "btn_Close"), "OnClick", EventArgs.Empty);
 
-            dlg = Open(() => new FrmEqPreseta { Channel = "Out2", DevRow = CSysMess.CurDevRow, IsRename = true, SavePath = rock, PresetName = "Rock" });
+            dlg = app.ShowDialog(() => new FrmEqPreseta { Channel = "Out2", DevRow = CSysMess.CurDevRow, IsRename = true, SavePath = rock, PresetName = "Rock" });
             Enter(dlg, "Jazz");
             App.WaitFor(() => File.Exists(jazz));
             Assert.False(File.Exists(rock));
