@@ -87,6 +87,7 @@ namespace AppClient
                 eqc.FreqValue = dm.PeqList[_chn][Index].Peq.Fc;
                 eqc.QValue = dm.PeqList[_chn][Index].Peq.Q;
                 eqc.ByPassValue = dm.PeqList[_chn][Index].Peq.Bypass;
+                eqc.TypeValue = dm.PeqList[_chn][Index].Peq.Type;
                 Eq.SetEq(Index, dm.PeqList[_chn][Index].Peq.Type,
         dm.PeqList[_chn][Index].Peq.Fc, dm.PeqList[_chn][Index].Peq.Gain, dm.PeqList[_chn][Index].Peq.Q, dm.PeqList[_chn][Index].Peq.Bypass);
                 

@@ -225,6 +225,7 @@ namespace AppClient
         private void RefreshPreset()
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
+            _userMode = mess.CurrentPreset > 4;
 
             for (int i = 1; i < 5; i++)
             {
@@ -1366,7 +1367,8 @@ namespace AppClient
 
                 btn_Out1.Visible = true;
 
-                f001.LinkChn = "";
+                if (f001.LinkChn == "Out1")
+                    f001.LinkChn = "";
             }
             else
             {
@@ -1417,7 +1419,8 @@ namespace AppClient
 
                 btn_Out3.Visible = true;
 
-                f001.LinkChn = "";
+                if (f001.LinkChn == "Out3")
+                    f001.LinkChn = "";
             }
             else
             {
@@ -1466,7 +1469,8 @@ namespace AppClient
 
                 btn_Out5.Visible = true;
 
-                f001.LinkChn = "";
+                if (f001.LinkChn == "Out5")
+                    f001.LinkChn = "";
             }
             else
             {
@@ -1515,7 +1519,8 @@ namespace AppClient
 
                 btn_Out7.Visible = true;
 
-                f001.LinkChn = "";
+                if (f001.LinkChn == "Out7")
+                    f001.LinkChn = "";
             }
             else
             {
@@ -1564,7 +1569,8 @@ namespace AppClient
 
                 btn_Out9.Visible = true;
 
-                f001.LinkChn = "";
+                if (f001.LinkChn == "Out9")
+                    f001.LinkChn = "";
             }
             else
             {

@@ -23,7 +23,7 @@ namespace DspDevice
         static DevMess _mess;
         /// <summary>Live values: every block (sound included) by its address.</summary>
         static Dictionary<int, DevBlock> _blocks = new Dictionary<int, DevBlock>();
-        /// <summary>Preset slots: values by block address, flag, name.</summary>
+        /// <summary>Preset slots: the channel blocks' values by block address (the sound block is the device's own), flag, name.</summary>
         static Dictionary<int, byte[]>[] _slots = new Dictionary<int, byte[]>[32];
         static byte[] _flags = new byte[32];
         static string[] _names = new string[32];
@@ -150,7 +150,7 @@ namespace DspDevice
 
         static Dictionary<int, byte[]> Snapshot()
         {
-            return _blocks.ToDictionary(kv => kv.Key, kv => kv.Value.GetValues());
+            return _blocks.Where(kv => kv.Value != _mess.Sound).ToDictionary(kv => kv.Key, kv => kv.Value.GetValues());
         }
 
         /// <summary>Live values into preset no, which then holds a preset.</summary>

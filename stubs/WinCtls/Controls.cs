@@ -142,7 +142,36 @@ namespace WinCtls
     {
     }
 
+    /// <summary>A grid whose check box columns store their TrueValue / FalseValue (Mono's check cell keeps only bools).</summary>
     public class MyDataGrid : DataGridView
     {
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column is DataGridViewCheckBoxColumn)
+                e.Column.CellTemplate = new MappedCheckCell();
+            base.OnColumnAdded(e);
+        }
+
+        /// <summary>Shows a stored TrueValue / FalseValue as ticked / unticked and stores a tick as TrueValue / FalseValue.</summary>
+        class MappedCheckCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetValue(int rowIndex)
+            {
+                object value = base.GetValue(rowIndex);
+                if (TrueValue != null && TrueValue.Equals(value))
+                    return true;
+                if (FalseValue != null && FalseValue.Equals(value))
+                    return false;
+                return value;
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                if (formattedValue is bool && TrueValue != null)
+                    return (bool)formattedValue ? TrueValue : FalseValue;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
     }
 }

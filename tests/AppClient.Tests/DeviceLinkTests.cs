@@ -260,6 +260,16 @@ namespace AppClient.Tests
             Frm001 page = app.EqPage();
             foreach (int a in new[] { 0, 2, 4, 6 })
                 Link(page, a);
+
+            // CH 1/2 and CH 3/4 linked, CH 3 shown: unlinking CH 1/2 leaves CH 3's edits mirrored to CH 4.
+            Click("btn_link12");
+            Click("btn_link34");
+            Click("btn_link12");
+            Assert.Equal("Out3", app.Ui(() => page.LinkChn));
+            float g = Change(app.Ui(() => app.Find<Control>(page, "eq_0").Controls[3]), -2, -3);
+            Next("write ProPeq block=3 chn=2 band=0", "Gain=" + g, "Bypass=0");
+            Next("write ProPeq block=3 chn=3 band=0", "Gain=" + g, "Bypass=0");
+            Click("btn_link34");
             try
             {
                 Online(27);
@@ -367,13 +377,24 @@ namespace AppClient.Tests
                 float v = Change(app.Find<Control>(panel, "kob_" + name).Controls["uptxt"], 3, -2);
                 WholeBlock(Next("cmd=0x1B sound ProSound block=7", name + "=" + v));
             }
+            string written = null;
             foreach (string name in new[] { "EmperorOn", "SurRounOn", "BoostOn", "SoundOn", "SoundOn" })
             {
                 Control sw = app.Find<Control>(panel, "switch_" + name);
                 app.Raise(sw, "OnClick", EventArgs.Empty);
                 app.Raise(sw, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                WholeBlock(Next("cmd=0x1B sound ProSound block=7", name + "=" + (app.Ui(() => ((SwitchTest)sw).Switch) ? 1 : 0)));
+                WholeBlock(written = Next("cmd=0x1B sound ProSound block=7", name + "=" + (app.Ui(() => ((SwitchTest)sw).Switch) ? 1 : 0)));
             }
+
+            // The sound block is the device's own: a preset call keeps it, as the next connection reads.
+            Click("C_2");
+            Next("load preset=2");
+            ReadDone();
+            Connect();
+            Connect();
+            string read = Next("cmd=0x05 read ProSound");
+            Assert.Equal(written.Substring(written.IndexOf(" BassDive=")), read.Substring(read.IndexOf(" BassDive=")));
+            ReadDone();
         }
 
         /// <summary>The line carries every field of the program's sound block.</summary>

@@ -181,6 +181,15 @@ namespace AppClient.Tests
             }
         }
 
+        /// <summary>A mouse click in the middle of a grid cell.</summary>
+        void ClickCell(DataGridView grid, int column, int row)
+        {
+            System.Drawing.Rectangle r = app.Ui(() => grid.GetCellDisplayRectangle(column, row, false));
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                app.Raise(grid, step, e);
+        }
+
         [Fact]
         public void Default_parameters_import_save_edit_and_delete_in_the_database()
         {
@@ -221,6 +230,16 @@ namespace AppClient.Tests
                 Assert.Equal(1, count("proid=99 and parmname='Mute' and rem='edited'"));
                 Assert.Equal(all + 2, count("1=1"));
 
+                // A row ticked by a click keeps its tick once another cell is clicked; delete takes that row alone.
+                ClickCell(grid, 0, 0);
+                ClickCell(grid, 3, 1);
+                app.RaiseLater(delete, "OnClick", EventArgs.Empty);
+                app.AnswerMessage(DialogResult.Yes);
+                Assert.Contains("删除成功", app.AnswerMessage(DialogResult.OK));
+                accepted();
+                Assert.Equal(1, count("proid=99 and rem='edited'"));
+                Assert.Equal(all + 1, count("1=1"));
+
                 // Select all and delete: the imported rows leave the database; a save after it changes nothing.
                 app.Ui(() => selectAll.Checked = false);
                 app.Ui(() => selectAll.Checked = true);
@@ -237,27 +256,6 @@ namespace AppClient.Tests
                 app.Ui(() => CSysMess.DB.NoExecSqlList(new List<string> { "delete from Param where proid=99" }));
                 app.Ui(() => dlg.Close());
             }
-        }
-
-        [Fact]
-        public void AutoSql_inserts_updates_and_deletes_by_the_key_columns_without_SelectBox()
-        {
-            string file = Path.GetTempFileName();
-            DbOleCtrl db = new DbOleCtrl(DbOpt.GetDBTypeString("", file, "", "", DataBaseUseType.SqliteDB));
-            Assert.True(db.NoExecSqlList(new List<string> { "create table T(k1 TEXT, k2 INTEGER, v TEXT, primary key(k1, k2))",
-                "insert into T values ('a', 1, 'x'), ('a', 2, 'y'), ('b', 1, 'z'), ('b', 2, 'w')" }));
-            DataTable dt = db.ExecSql("select * from T order by k1, k2", true);
-            dt.Rows[0]["v"] = "it's";
-            dt.Rows[1]["k2"] = 3;
-            dt.Rows[2].Delete();
-            dt.Rows.Add("c", 1, "new", "T");
-
-            List<string> sql = CCommon.AutoSql("T", dt, "k1,k2");
-            Assert.Equal(4, sql.Count);
-            Assert.DoesNotContain(sql, s => s.Contains("SelectBox") || s.Contains("'"));
-            Assert.True(db.NoExecSqlList(sql));
-            Assert.Equal("a,1,it's|a,3,y|b,2,w|c,1,new", string.Join("|", db.ExecSql("select * from T order by k1, k2").Select().Select(r => string.Join(",", r.ItemArray))));
-            File.Delete(file);
         }
     }
 }

@@ -142,14 +142,21 @@ namespace AppClient.Tests
             Frm001 page = app.EqPage();
             EqControl band = app.Find<EqControl>(page, "eq_0");
             app.Ui(() => app.Mess.PeqList["Out3"][0].Peq.Fc = 777);
+            app.Ui(() => app.Mess.PeqList["Out3"][0].Peq.Type = 2);
+            app.Ui(() => app.Mess.PeqList["Out0"][0].Peq.Type = 0);
 
             app.Ui(() => app.Find<MyBaseButton>("btn_Out3").PerformClick());
             Assert.Equal("Out3", app.Ui(() => page.Channel));
             Assert.Equal(777f, app.Ui(() => band.FreqValue));
+            Assert.Equal(2, app.Ui(() => band.TypeValue));
             Assert.Equal(Color.Lime, app.Ui(() => app.Find<MyBaseButton>("btn_Out3").BaseColor));
+            // The next edit keeps the band's own type.
+            app.TypeInto(app.Ui(() => band.Controls[2]), "780");
+            Assert.Equal(2, app.Mess.PeqList["Out3"][0].Peq.Type);
 
             app.Ui(() => app.Find<MyBaseButton>("btn_Out0").PerformClick());
             Assert.Equal("Out0", app.Ui(() => page.Channel));
+            Assert.Equal(0, app.Ui(() => band.TypeValue));
         }
     }
 }

@@ -22,10 +22,10 @@ namespace AppClient.Tests
             this.app = app;
         }
 
-        /// <summary>The program online with a model-17 stand-in, its reads done.</summary>
-        void Online()
+        /// <summary>The program online with a model-17 stand-in (a new one when fresh), its reads done.</summary>
+        void Online(bool fresh = false)
         {
-            if (!app.Mess.Online || app.Mess.DevInf.ProId != 17)
+            if (fresh || !app.Mess.Online || app.Mess.DevInf.ProId != 17)
             {
                 app.StopDevice();
                 App.WaitFor(() => !app.Mess.Online, 20000);
@@ -162,7 +162,9 @@ namespace AppClient.Tests
         {
             Online();
             Mode(true);
-            Mode(false);
+            // A device that starts on preset 1 shows the fixed page, as at the program's start.
+            Online(true);
+            Assert.Equal(1, app.Mess.CurrentPreset);
             app.RaiseLater(app.Main, "OnKeyDown", new KeyEventArgs(Keys.S | Keys.Control | Keys.Shift));
             Frm003 box = null;
             App.WaitFor(() => (box = Application.OpenForms.OfType<Frm003>().FirstOrDefault()) != null && box.Visible);
