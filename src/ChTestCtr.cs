@@ -74,22 +74,22 @@ namespace AppClient
             base.OnPaint(e);
             // Dark top and left edges with light bottom and right edges give the outer sunken
             // look; the inner ring reverses this.
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), 0, 0, 0, Height);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), 0, 0, Width, 0);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), Width - 1, Height - 1, 0, Height - 1);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), Width - 1, Height - 1, Width - 1, 0);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), _borderWith, _borderWith, _borderWith, Height - _borderWith);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), _borderWith, _borderWith, Width - _borderWith, _borderWith);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), Width - (_borderWith + 1), Height - (_borderWith + 1), _borderWith, Height - (_borderWith + 1));
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), Width - (_borderWith + 1), Height - (_borderWith + 1), Width - (_borderWith + 1), _borderWith);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, 0, 0, Height);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, 0, Width, 0);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, Width - 1, Height - 1, 0, Height - 1);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, Width - 1, Height - 1, Width - 1, 0);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, _borderWith, _borderWith, _borderWith, Height - _borderWith);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, _borderWith, _borderWith, Width - _borderWith, _borderWith);
+            e.Graphics.DrawLine(SystemPens.ControlDark, Width - (_borderWith + 1), Height - (_borderWith + 1), _borderWith, Height - (_borderWith + 1));
+            e.Graphics.DrawLine(SystemPens.ControlDark, Width - (_borderWith + 1), Height - (_borderWith + 1), Width - (_borderWith + 1), _borderWith);
             foreach (Control ctr in Controls)
             {
                 // Phase is the last row, so the bottom frame closes it and it needs no separator.
                 // Other rows get a dark-over-light line just under their bottom edge.
                 if (ctr.Name == "btn_Phase")
                 { continue; }
-                e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), Width - (_borderWith + 1) - 1, ctr.Bottom + 1, _borderWith, ctr.Bottom + 1);
-                e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), Width - (_borderWith + 1) - 1, ctr.Bottom + 2, _borderWith, ctr.Bottom + 2);
+                e.Graphics.DrawLine(SystemPens.ControlDark, Width - (_borderWith + 1) - 1, ctr.Bottom + 1, _borderWith, ctr.Bottom + 1);
+                e.Graphics.DrawLine(SystemPens.ControlLightLight, Width - (_borderWith + 1) - 1, ctr.Bottom + 2, _borderWith, ctr.Bottom + 2);
             }
         }
 

@@ -103,18 +103,18 @@ namespace AppClient
             base.OnPaint(e);
 
             // TopLeft
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), 0, 0, 0, this.Height);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), 0, 0, this.Width, 0);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, 0, 0, this.Height);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, 0, this.Width, 0);
             // BottomRight
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), this.Width - 1, this.Height - 1, 0, this.Height - 1);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), this.Width - 1, this.Height - 1, this.Width - 1, 0);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, this.Width - 1, this.Height - 1, 0, this.Height - 1);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, this.Width - 1, this.Height - 1, this.Width - 1, 0);
             // TopLeftInner
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), _borderWith, _borderWith, _borderWith, this.Height - _borderWith);
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), _borderWith, _borderWith, this.Width - _borderWith, _borderWith);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, _borderWith, _borderWith, _borderWith, this.Height - _borderWith);
+            e.Graphics.DrawLine(SystemPens.ControlLightLight, _borderWith, _borderWith, this.Width - _borderWith, _borderWith);
 
             //BottomRightInner
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), this.Width - (_borderWith + 1), this.Height - (_borderWith + 1), _borderWith, this.Height - (_borderWith + 1));
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), this.Width - (_borderWith + 1), this.Height - (_borderWith + 1), this.Width - (_borderWith + 1), _borderWith);
+            e.Graphics.DrawLine(SystemPens.ControlDark, this.Width - (_borderWith + 1), this.Height - (_borderWith + 1), _borderWith, this.Height - (_borderWith + 1));
+            e.Graphics.DrawLine(SystemPens.ControlDark, this.Width - (_borderWith + 1), this.Height - (_borderWith + 1), this.Width - (_borderWith + 1), _borderWith);
 
             foreach (Control ctr in Controls)
             {
@@ -126,8 +126,8 @@ namespace AppClient
                 }
                 // Each divider is a dark line with a light line one pixel below it, placed in the
                 // 2 px gap under the row.
-                e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), this.Width - (_borderWith + 1) - 1, ctr.Bottom + 1, _borderWith, ctr.Bottom + 1);
-                e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), this.Width - (_borderWith + 1) - 1, ctr.Bottom + 2, _borderWith, ctr.Bottom + 2);
+                e.Graphics.DrawLine(SystemPens.ControlDark, this.Width - (_borderWith + 1) - 1, ctr.Bottom, _borderWith, ctr.Bottom);
+                e.Graphics.DrawLine(SystemPens.ControlLightLight, this.Width - (_borderWith + 1) - 1, ctr.Bottom + 1, _borderWith, ctr.Bottom + 1);
             }
             
         }

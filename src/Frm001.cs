@@ -454,6 +454,8 @@ namespace AppClient
             for (int Index = 0; Index < dm.PeqList[_chn].Length; Index++)
             {
                 EqControl eqc = pnl_Eq.Controls["eq_" + Index] as EqControl;
+                if (eqc == null)
+                    continue;
                 string LableText = dm.PeqList[_chn][Index].Peq.Bypass == 1 ? AppCommon.GetText("C0010") : AppCommon.GetText("C0011");
                 eqc.SetLableText(LableText);
             }

@@ -86,7 +86,6 @@ namespace AppClient
                 // part after the dash must be the name of an Out control in pnl_Mix, e.g. a key
                 // ending in "-Out3" is added to Out3.
                 MixControl mix = this.pnl_Mix.Controls[ks[1]] as MixControl;
-                mix.ShowNum = showNum;
                 mix.RouteList.Add(k);
             }
 
@@ -96,6 +95,7 @@ namespace AppClient
                 if (ctl is MixControl == false) continue;
 
                 MixControl mix = ctl as MixControl;
+                mix.ShowNum = showNum;
                 mix.RefreshRoute();
             }
             this.Height = height;

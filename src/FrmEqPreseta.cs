@@ -153,6 +153,8 @@ namespace AppClient
             {
                 bool IsOk = false;
                 DevEqPreset preset = new DevEqPreset();
+                // The preset file being overwritten or renamed; it is removed only once the new file is saved.
+                string srcPath = this.SavePath;
                 if (!this.IsRename)
                 {
                     // A non-empty SavePath names an existing preset file to overwrite. Fields not
@@ -166,9 +168,6 @@ namespace AppClient
                             return;
                         }
                         preset = CCommon.ReadEqPreset(SavePath);
-                        // The source file is removed before the target path is checked, so saving
-                        // under the unchanged name does not trip the duplicate check.
-                        File.Delete(SavePath);
                     }
 
 
@@ -206,7 +205,6 @@ namespace AppClient
                     // A rename keeps the file's contents and changes only its name, so SavePath
                     // must name an existing file here.
                     preset = CCommon.ReadEqPreset(SavePath);
-                    File.Delete(SavePath);
                 }
 
                 // From here on SavePath holds the new target path, not the source file.
@@ -224,12 +222,13 @@ namespace AppClient
                     @"\" + this.txt_name.Text + ".E" +
                     Channel.Substring(0, Channel.Length - 1) + preset.Unit.Substring(4);
                 this.SavePath += s;
-                // An existing file is never overwritten. SavePath is cleared and the dialog stays
-                // open.
-                if (File.Exists(this.SavePath))
+                // Saving under the unchanged name overwrites the source file.
+                bool sameFile = srcPath != null && srcPath != "" &&
+                    string.Equals(Path.GetFullPath(srcPath), Path.GetFullPath(this.SavePath), StringComparison.OrdinalIgnoreCase);
+                // Any other existing file is never overwritten, and the dialog stays open.
+                if (File.Exists(this.SavePath) && !sameFile)
                 {
                     AppCommon.ShowTips("M0057");
-                    this.SavePath = "";
                 }
                 else
                 {
@@ -237,11 +236,16 @@ namespace AppClient
                     // When saving fails, the dialog simply stays open.
                     if (IsOk == true)
                     {
+                        if (srcPath != null && srcPath != "" && !sameFile)
+                            File.Delete(srcPath);
                         this.PresetName = this.txt_name.Text;
                         this.DialogResult = DialogResult.OK;
                         this.Close();
                     }
                 }
+                // The dialog stays open on the source file, so the next OK starts from it again.
+                if (!IsOk)
+                    this.SavePath = srcPath;
             }
             else //原来的逻辑 之所以改成这样，是因为API没有完全稳定，很多Pro没有独立文件，从而无法直接应用NEW的管理器方式
             {

@@ -632,6 +632,11 @@ namespace AppClient
 
             DevMess mess = DevHelper.InlitDevMess(CSysMess.ModuleDt[devInf.ProId], CSysMess.DefValueDt[devInf.ProId], row);
             row["mess"] = mess;
+            // The same model keeps the channel names it had.
+            foreach (string key in inputs.Keys)
+                mess.InputNames[key] = inputs[key];
+            foreach (string key in ouputs.Keys)
+                mess.OutputNames[key] = ouputs[key];
             
             mess.BaseMode = bm;
             mess.DevInf = devInf;

@@ -42,8 +42,13 @@ namespace AppClient.Tests
             ToolStripItem lang = app.Item("btn_Lang");
             string before = CSysMess.SysLang;
             string advanced = app.Ui(() => app.Item("btn_Adv").Text);
+            // A device that reports more bands than the EQ page has band controls for.
+            string chn = app.Ui(() => app.Find<Frm001>("Frm001").Channel);
+            ProPeq[] bands = app.Mess.PeqList[chn];
+            app.Ui(() => app.Mess.PeqList[chn] = bands.Concat(bands.Take(1)).ToArray());
 
             app.Ui(() => lang.PerformClick());
+            app.Ui(() => app.Mess.PeqList[chn] = bands);
             string other = before == "L001" ? "L003" : "L001";
             Assert.Equal(other, CSysMess.SysLang);
             Assert.NotEqual(advanced, app.Ui(() => app.Item("btn_Adv").Text));

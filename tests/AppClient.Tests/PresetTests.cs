@@ -310,9 +310,9 @@ namespace AppClient.Tests
         {
             Online();
             Func<int, FrmEqPreseta> open = n => app.ShowDialog(() => new FrmEqPreseta { PresetIndex = n, Channel = "Out2", DevRow = CSysMess.CurDevRow });
-            string dir = Path.Combine(Application.StartupPath, "EQPresets"), rock = Path.Combine(dir, "Rock.EOutI8"), jazz = Path.Combine(dir, "Jazz.EOutI8");
-            File.Delete(rock);
-            File.Delete(jazz);
+            string dir = Path.Combine(Application.StartupPath, "EQPresets"), rock = Path.Combine(dir, "Rock.EOutI8"), jazz = Path.Combine(dir, "Jazz.EOutI8"), blues = Path.Combine(dir, "Blues.EOutI8");
+            foreach (string f in new[] { rock, jazz, blues })
+                File.Delete(f);
             app.Ui(() => app.Mess.PeqList["Out2"][1].Peq.Fc = 2345);
             app.Ui(() => app.Mess.HpfList["Out2"].Hlpf.Fc = 80);
 
@@ -330,14 +330,30 @@ namespace AppClient.Tests
             dlg = open(1);
             Enter(dlg, "Rock");
             Assert.Contains(AppCommon.GetText("M0057"), app.AnswerMessage(DialogResult.OK));
-            app.Raise(app.Find<Control>(dlg, "btn_Close"), "OnClick", EventArgs.Empty);
+            Enter(dlg, "Jazz");
+            App.WaitFor(() => app.Ui(() => dlg.DialogResult) == DialogResult.OK);
 
+            // A rename onto a name in use keeps the file, and the next name takes it.
             dlg = app.ShowDialog(() => new FrmEqPreseta { Channel = "Out2", DevRow = CSysMess.CurDevRow, IsRename = true, SavePath = rock, PresetName = "Rock" });
             Enter(dlg, "Jazz");
-            App.WaitFor(() => File.Exists(jazz));
+            Assert.Contains(AppCommon.GetText("M0057"), app.AnswerMessage(DialogResult.OK));
+            Assert.True(File.Exists(rock));
+            Enter(dlg, "Blues");
+            App.WaitFor(() => File.Exists(blues));
             Assert.False(File.Exists(rock));
-            Assert.Equal(2345u, CCommon.ReadEqPreset(jazz).EqPreset[1].Peq.Fc);
+            Assert.Equal(2345u, CCommon.ReadEqPreset(blues).EqPreset[1].Peq.Fc);
+
+            // Overwriting a file: under a name in use it stays; under its own name it takes the channel's eq.
+            app.Ui(() => app.Mess.PeqList["Out2"][1].Peq.Fc = 3456);
+            dlg = app.ShowDialog(() => new FrmEqPreseta { Channel = "Out2", DevRow = CSysMess.CurDevRow, SavePath = blues, PresetName = "Blues" });
+            Enter(dlg, "Jazz");
+            Assert.Contains(AppCommon.GetText("M0057"), app.AnswerMessage(DialogResult.OK));
+            Assert.True(File.Exists(blues));
+            Enter(dlg, "Blues");
+            App.WaitFor(() => app.Ui(() => dlg.DialogResult) == DialogResult.OK);
+            Assert.Equal(3456u, CCommon.ReadEqPreset(blues).EqPreset[1].Peq.Fc);
             File.Delete(jazz);
+            File.Delete(blues);
 
             CSysMess.ProMode = 1;
             try
@@ -346,7 +362,7 @@ namespace AppClient.Tests
                 Enter(dlg, "Mine");
                 App.WaitFor(() => app.Ui(() => dlg.DialogResult) == DialogResult.OK);
                 Assert.Equal("Mine", app.Mess.EqPresetNames["Out2"][3]);
-                Assert.Equal(2345u, app.Mess.EqPreset["Out2"][3, 1].Peq.Fc);
+                Assert.Equal(3456u, app.Mess.EqPreset["Out2"][3, 1].Peq.Fc);
                 Assert.Equal(80u, app.Mess.HpfPreset["Out2"][3].Hlpf.Fc);
             }
             finally
