@@ -14,7 +14,7 @@ namespace AppClient
     /// <summary>
     /// Saves the current device settings into preset slot ArcIndex under a user-given name.
     /// </summary>
-    public class FrmAarhivea : Win8Base
+    public class FrmArchive : Win8Base
     {
         #region UI Declarations
         private MyBaseButton btn_Ok;
@@ -32,7 +32,7 @@ namespace AppClient
         #endregion
 
         #region Constructors
-        public FrmAarhivea()
+        public FrmArchive()
         {
             this.InitializeComponent();
             this.SetColor();
@@ -67,7 +67,7 @@ namespace AppClient
         #endregion
 
         #region Event Handlers
-        private void FrmAarhivea_Load(object sender, EventArgs e)
+        private void FrmArchive_Load(object sender, EventArgs e)
         {
             this.lbl.Text = AppCommon.GetText("C0027") + this.ArcIndex;
             this.txt_name.Text = this._arcname;
@@ -159,7 +159,7 @@ namespace AppClient
         private void InitializeComponent()
         {
             this.components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmAarhivea));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmArchive));
             this.img = new ImageList(this.components);
             this.btn_Ok = new MyBaseButton();
             this.btn_Close = new MyBaseButton();
@@ -240,11 +240,11 @@ namespace AppClient
             base.Icon = (Icon)resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
-            base.Name = "FrmAarhivea";
+            base.Name = "FrmArchive";
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Please enter the archive name";
-            this.Load += new EventHandler(this.FrmAarhivea_Load);
+            this.Load += new EventHandler(this.FrmArchive_Load);
             this.pnl.ResumeLayout(false);
             this.pnl.PerformLayout();
             base.ResumeLayout(false);

@@ -200,15 +200,15 @@ namespace AppClient
         {
             foreach (Form form in Application.OpenForms)
             {
-                foreach (Control c in form.Controls.Find("Frm001", true))
+                foreach (Control c in form.Controls.Find("FrmEq", true))
                 {
-                    Frm001 f001 = c as Frm001;
+                    FrmEq frmEq = c as FrmEq;
 
-                    if (f001 == null)
+                    if (frmEq == null)
                         continue;
 
-                    f001.InitiForm();
-                    OpenForm.Add(f001);
+                    frmEq.InitiForm();
+                    OpenForm.Add(frmEq);
                 }
             }
         }

@@ -39,11 +39,11 @@ namespace AppClient
         {
             InitializeComponent();
 
-            Frm001 f001 = new Frm001();
-            f001.TopLevel = false;
-            f001.Location = new Point(1, 1);
-            pnl.Controls.Add(f001);
-            f001.Show();
+            FrmEq frmEq = new FrmEq();
+            frmEq.TopLevel = false;
+            frmEq.Location = new Point(1, 1);
+            pnl.Controls.Add(frmEq);
+            frmEq.Show();
 
             foreach (Control c in pnl_chn.Controls)
             {
@@ -197,15 +197,15 @@ namespace AppClient
 
             RefreshPreset();
            
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
 
-            f001.RefreshForm();
+            frmEq.RefreshForm();
 
             // 界面更新;
-            Frm001a f001a = this.Controls["Frm001a"] as Frm001a;
+            FrmSound frmSound = this.Controls["FrmSound"] as FrmSound;
 
-            if (f001a != null)
-                f001a.RefreshForm();
+            if (frmSound != null)
+                frmSound.RefreshForm();
 
             // 更新标题 ;
             byte id = byte.Parse(CSysMess.CurDevRow["proid"].ToString());
@@ -269,7 +269,7 @@ namespace AppClient
             }
 
             // 预设信息显示;
-            Form frm = this.Controls["Frm001a"] as Form;
+            Form frm = this.Controls["FrmSound"] as Form;
 
             if (mess.CurrentPreset <= 4)
             {
@@ -284,13 +284,13 @@ namespace AppClient
                     if (frm != null)
                         return;
 
-                    Frm001a f001a = new Frm001a();
-                    f001a.TopLevel = false;
-                    f001a.Top = 33;
-                    this.Controls.Add(f001a);
-                    f001a.Show();
-                    f001a.BringToFront();
-                    f001a.RefreshForm();
+                    FrmSound frmSound = new FrmSound();
+                    frmSound.TopLevel = false;
+                    frmSound.Top = 33;
+                    this.Controls.Add(frmSound);
+                    frmSound.Show();
+                    frmSound.BringToFront();
+                    frmSound.RefreshForm();
                 }
                 else
                 {
@@ -583,9 +583,9 @@ namespace AppClient
 
             InitiControl();
 
-            Frm001 f001 = pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = pnl.Controls["FrmEq"] as FrmEq;
 
-            f001.InitiForm();
+            frmEq.InitiForm();
 
             RefreshForm();
 
@@ -1362,7 +1362,7 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
 
 
             if (_link12)
@@ -1372,8 +1372,8 @@ namespace AppClient
 
                 btn_Out1.Visible = true;
 
-                if (f001.LinkChn == "Out1")
-                    f001.LinkChn = "";
+                if (frmEq.LinkChn == "Out1")
+                    frmEq.LinkChn = "";
             }
             else
             {
@@ -1386,11 +1386,11 @@ namespace AppClient
                 if(_chn!= "Out0")
                     chn_Click(btn_Out0, null);
 
-                f001.Channel = _chn;
+                frmEq.Channel = _chn;
 
                 _linkChn = "Out1";
 
-                f001.LinkChn = _linkChn;
+                frmEq.LinkChn = _linkChn;
 
                 for (int i = 0; i < mess.PeqList[_chn].Length; i++)
                 {
@@ -1414,7 +1414,7 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
 
 
             if (_link34)
@@ -1424,8 +1424,8 @@ namespace AppClient
 
                 btn_Out3.Visible = true;
 
-                if (f001.LinkChn == "Out3")
-                    f001.LinkChn = "";
+                if (frmEq.LinkChn == "Out3")
+                    frmEq.LinkChn = "";
             }
             else
             {
@@ -1439,8 +1439,8 @@ namespace AppClient
 
                 _linkChn = "Out3";
 
-                f001.Channel = _chn;
-                f001.LinkChn = _linkChn;
+                frmEq.Channel = _chn;
+                frmEq.LinkChn = _linkChn;
 
                 for (int i = 0; i < mess.PeqList[_chn].Length; i++)
                 {
@@ -1464,7 +1464,7 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
 
 
             if (_link56)
@@ -1474,8 +1474,8 @@ namespace AppClient
 
                 btn_Out5.Visible = true;
 
-                if (f001.LinkChn == "Out5")
-                    f001.LinkChn = "";
+                if (frmEq.LinkChn == "Out5")
+                    frmEq.LinkChn = "";
             }
             else
             {
@@ -1489,8 +1489,8 @@ namespace AppClient
 
                 _linkChn = "Out5";
 
-                f001.Channel = _chn;
-                f001.LinkChn = _linkChn;
+                frmEq.Channel = _chn;
+                frmEq.LinkChn = _linkChn;
 
                 for (int i = 0; i < mess.PeqList[_chn].Length; i++)
                 {
@@ -1514,7 +1514,7 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
 
 
             if (_link78)
@@ -1524,8 +1524,8 @@ namespace AppClient
 
                 btn_Out7.Visible = true;
 
-                if (f001.LinkChn == "Out7")
-                    f001.LinkChn = "";
+                if (frmEq.LinkChn == "Out7")
+                    frmEq.LinkChn = "";
             }
             else
             {
@@ -1539,8 +1539,8 @@ namespace AppClient
 
                 _linkChn = "Out7";
 
-                f001.Channel = _chn;
-                f001.LinkChn = _linkChn;
+                frmEq.Channel = _chn;
+                frmEq.LinkChn = _linkChn;
 
                 for (int i = 0; i < mess.PeqList[_chn].Length; i++)
                 {
@@ -1564,7 +1564,7 @@ namespace AppClient
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
 
 
             if (_link910)
@@ -1574,8 +1574,8 @@ namespace AppClient
 
                 btn_Out9.Visible = true;
 
-                if (f001.LinkChn == "Out9")
-                    f001.LinkChn = "";
+                if (frmEq.LinkChn == "Out9")
+                    frmEq.LinkChn = "";
             }
             else
             {
@@ -1589,8 +1589,8 @@ namespace AppClient
 
                 _linkChn = "Out9";
 
-                f001.Channel = _chn;
-                f001.LinkChn = _linkChn;
+                frmEq.Channel = _chn;
+                frmEq.LinkChn = _linkChn;
 
                 for (int i = 0; i < mess.PeqList[_chn].Length; i++)
                 {
@@ -1631,36 +1631,36 @@ namespace AppClient
             if (_chn == "Out8")
                 _linkChn = "Out9";
 
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
 
-            f001.Channel = _chn;
+            frmEq.Channel = _chn;
 
             if (_link12 && _chn == "Out0")
             {
-                f001.LinkChn = _linkChn;
+                frmEq.LinkChn = _linkChn;
             }
             else if (_link34 && _chn == "Out2")
             {
-                f001.LinkChn = _linkChn;
+                frmEq.LinkChn = _linkChn;
             }
             else if (_link56 && _chn == "Out4")
             {
-                f001.LinkChn = _linkChn;
+                frmEq.LinkChn = _linkChn;
             }
             else if (_link78 && _chn == "Out6")
             {
-                f001.LinkChn = _linkChn;
+                frmEq.LinkChn = _linkChn;
             }
             else if (_link910 && _chn == "Out8")
             {
-                f001.LinkChn = _linkChn;
+                frmEq.LinkChn = _linkChn;
             }
             else
             {
-                f001.LinkChn = "";
+                frmEq.LinkChn = "";
             }
 
-            f001.RefreshForm();
+            frmEq.RefreshForm();
 
             foreach (Control item in pnl_chn.Controls)
             {
@@ -2007,8 +2007,8 @@ namespace AppClient
 
             btn_Lang.Text = CSysMess.SysLang == "L003" ? "简体中文" : "English";
 
-            Frm001 f001 = this.pnl.Controls["Frm001"] as Frm001;
-            f001.SetLanguage();
+            FrmEq frmEq = this.pnl.Controls["FrmEq"] as FrmEq;
+            frmEq.SetLanguage();
 
             btn_Out0.Text = _link12 ? AppCommon.GetText("C0005"):AppCommon.GetText("C0001");
             btn_Out2.Text = _link34 ? AppCommon.GetText("C0006"):AppCommon.GetText("C0003");
@@ -2019,17 +2019,17 @@ namespace AppClient
             btn_Adv.Text = AppCommon.GetText("C0012");
             myLable1.Text = AppCommon.GetText("C0016");
 
-            Frm001a f001a = this.Controls["Frm001a"] as Frm001a;
+            FrmSound frmSound = this.Controls["FrmSound"] as FrmSound;
 
-            if (f001a == null)
+            if (frmSound == null)
                 return;
 
-            f001a.SetLanguage();
+            frmSound.SetLanguage();
         }
 
         private void btn_Mix_Click(object sender, EventArgs e)
         {
-            Frm002 frm = new Frm002();
+            FrmRoute frm = new FrmRoute();
             frm.SetLanguage();
             frm.ShowDialog();
         }
@@ -2040,7 +2040,7 @@ namespace AppClient
             if (e.KeyCode == Keys.S && e.Control && e.Shift)
             {
 
-                Frm003 frm = new Frm003();
+                FrmPassword frm = new FrmPassword();
                 frm.ShowDialog();
 
                 if (frm.DialogResult != DialogResult.OK)

@@ -128,12 +128,12 @@ namespace AppClient.Tests
         }
 
         /// <summary>Opens the EQ page (custom mode) when the sound panel covers it.</summary>
-        public Frm001 EqPage()
+        public FrmEq EqPage()
         {
-            if (Find<Form>("Frm001a") != null)
+            if (Find<Form>("FrmSound") != null)
                 Raise(Find<Control>("lbl_Custom"), "OnClick", EventArgs.Empty);
-            WaitFor(() => Find<Form>("Frm001a") == null && Find<Form>("FrmProcess") == null);
-            return Find<Frm001>("Frm001");
+            WaitFor(() => Find<Form>("FrmSound") == null && Find<Form>("FrmProcess") == null);
+            return Find<FrmEq>("FrmEq");
         }
 
         public static void WaitFor(Func<bool> condition, int ms = 15000)

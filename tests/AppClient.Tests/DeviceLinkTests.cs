@@ -197,7 +197,7 @@ namespace AppClient.Tests
         public void Peq_edits_and_drags_send_the_band_with_its_bypass_cycled()
         {
             Online();
-            Frm001 page = app.EqPage();
+            FrmEq page = app.EqPage();
             Click("btn_Out0");
             Control[] parts = app.Ui(() => app.Find<Control>(page, "eq_2").Controls.Cast<Control>().ToArray());
 
@@ -226,7 +226,7 @@ namespace AppClient.Tests
         public void Filters_from_the_bars_and_dragged_keep_the_high_pass_below_the_low_pass()
         {
             Online();
-            Frm001 page = app.EqPage();
+            FrmEq page = app.EqPage();
             Click("btn_Out0");
             Control hpf = app.Ui(() => app.Find<Control>(page, "HPF").Controls[1]);
             Control lpf = app.Ui(() => app.Find<Control>(page, "LPF").Controls[1]);
@@ -257,7 +257,7 @@ namespace AppClient.Tests
         public void Linked_channels_take_the_eq_and_filters_and_mirror_later_edits()
         {
             Online();
-            Frm001 page = app.EqPage();
+            FrmEq page = app.EqPage();
             foreach (int a in new[] { 0, 2, 4, 6 })
                 Link(page, a);
 
@@ -283,7 +283,7 @@ namespace AppClient.Tests
         }
 
         /// <summary>Links channel a with a + 1, checks what the partner gets, edits a and unlinks.</summary>
-        void Link(Frm001 page, int a)
+        void Link(FrmEq page, int a)
         {
             string link = "btn_link" + (a + 1) + (a + 2), partner = "chn=" + (a + 1);
             Click("btn_Out" + a);
@@ -314,13 +314,13 @@ namespace AppClient.Tests
         }
 
         /// <summary>The routing dialog as btn_Mix opens it (modal); the caller closes it.</summary>
-        Frm002 Routing()
+        FrmRoute Routing()
         {
             app.EqPage();
             Assert.True(app.Ui(() => app.Item("btn_Mix").Enabled));
             app.Main.BeginInvoke((Action)(() => app.Item("btn_Mix").PerformClick()));
-            Frm002 dlg = null;
-            App.WaitFor(() => (dlg = Application.OpenForms.OfType<Frm002>().FirstOrDefault()) != null && app.Ui(() => dlg.Visible));
+            FrmRoute dlg = null;
+            App.WaitFor(() => (dlg = Application.OpenForms.OfType<FrmRoute>().FirstOrDefault()) != null && app.Ui(() => dlg.Visible));
             return dlg;
         }
 
@@ -328,11 +328,11 @@ namespace AppClient.Tests
         public void Routing_toggles_send_the_mixer_writes_and_model_27_shows_six_inputs()
         {
             Online();
-            Frm002 dlg = Routing();
+            FrmRoute dlg = Routing();
             try
             {
-                Assert.Equal(AppCommon.GetText("Frm002.Frm002"), app.Ui(() => dlg.Text));
-                Assert.Equal(AppCommon.GetText("Frm002.myLable1"), app.Ui(() => dlg.Controls.Find("myLable1", true)[0].Text));
+                Assert.Equal(AppCommon.GetText("FrmRoute.FrmRoute"), app.Ui(() => dlg.Text));
+                Assert.Equal(AppCommon.GetText("FrmRoute.myLable1"), app.Ui(() => dlg.Controls.Find("myLable1", true)[0].Text));
                 Control out0 = app.Ui(() => dlg.Controls.Find("Out0", true)[0]);
                 Assert.False(app.Ui(() => out0.Controls["In4"].Visible));
                 Assert.Equal(0, app.Mess.MixerList["In0-Out0"].Mixer.Mute);
@@ -367,10 +367,10 @@ namespace AppClient.Tests
         public void Sound_knobs_and_switches_send_the_whole_sound_block()
         {
             Online();
-            if (app.Find<Form>("Frm001a") == null)
+            if (app.Find<Form>("FrmSound") == null)
                 Click("lbl_Fixed");
-            App.WaitFor(() => app.Find<Form>("Frm001a") != null && app.Find<Form>("FrmProcess") == null);
-            Form panel = app.Find<Form>("Frm001a");
+            App.WaitFor(() => app.Find<Form>("FrmSound") != null && app.Find<Form>("FrmProcess") == null);
+            Form panel = app.Find<Form>("FrmSound");
 
             foreach (string name in new[] { "BassDive", "BassPotency", "Emperor", "SpaceSense", "SurRoun", "VoiceDental", "VoicePotency", "VoiceThickness" })
             {

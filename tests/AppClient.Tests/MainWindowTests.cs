@@ -43,7 +43,7 @@ namespace AppClient.Tests
             string before = CSysMess.SysLang;
             string advanced = app.Ui(() => app.Item("btn_Adv").Text);
             // A device that reports more bands than the EQ page has band controls for.
-            string chn = app.Ui(() => app.Find<Frm001>("Frm001").Channel);
+            string chn = app.Ui(() => app.Find<FrmEq>("FrmEq").Channel);
             ProPeq[] bands = app.Mess.PeqList[chn];
             app.Ui(() => app.Mess.PeqList[chn] = bands.Concat(bands.Take(1)).ToArray());
 
@@ -63,9 +63,9 @@ namespace AppClient.Tests
         [Fact]
         public void Custom_mode_shows_the_eq_page()
         {
-            Frm001 eq = app.EqPage();
+            FrmEq eq = app.EqPage();
 
-            Assert.Null(app.Find<Form>("Frm001a"));
+            Assert.Null(app.Find<Form>("FrmSound"));
             Assert.True(app.Ui(() => eq.Visible));
             Assert.True(app.Mess.CurrentPreset >= 5);
         }
@@ -73,7 +73,7 @@ namespace AppClient.Tests
         [Fact]
         public void A_band_edited_in_its_controls_redraws_the_graph()
         {
-            Frm001 page = app.EqPage();
+            FrmEq page = app.EqPage();
             EqControl band = app.Find<EqControl>(page, "eq_2");
             MyEqualizer graph = app.Find<MyEqualizer>(page, "Eq");
             Control[] parts = app.Ui(() => band.Controls.Cast<Control>().ToArray());
@@ -100,7 +100,7 @@ namespace AppClient.Tests
         [Fact]
         public void Dragging_a_band_point_sets_its_controls()
         {
-            Frm001 page = app.EqPage();
+            FrmEq page = app.EqPage();
             MyEqualizer graph = app.Find<MyEqualizer>(page, "Eq");
             EqControl band = app.Find<EqControl>(page, "eq_1");
             PointF from = app.Ui(() => (PointF)typeof(MyEqualizer).GetMethod("BandPoint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(graph, new object[] { graph.PeqList[0][1] }));
@@ -120,7 +120,7 @@ namespace AppClient.Tests
         [Fact]
         public void Filter_edits_redraw_the_slopes_and_the_high_pass_stays_below_the_low_pass()
         {
-            Frm001 page = app.EqPage();
+            FrmEq page = app.EqPage();
             MyEqualizer graph = app.Find<MyEqualizer>(page, "Eq");
             MyHighLowTextBar hpf = app.Find<MyHighLowTextBar>(page, "HPF");
             MyHighLowTextBar lpf = app.Find<MyHighLowTextBar>(page, "LPF");
@@ -144,7 +144,7 @@ namespace AppClient.Tests
         [Fact]
         public void Channel_buttons_switch_the_eq_page_to_that_channel()
         {
-            Frm001 page = app.EqPage();
+            FrmEq page = app.EqPage();
             EqControl band = app.Find<EqControl>(page, "eq_0");
             app.Ui(() => app.Mess.PeqList["Out3"][0].Peq.Fc = 777);
             app.Ui(() => app.Mess.PeqList["Out3"][0].Peq.Type = 2);

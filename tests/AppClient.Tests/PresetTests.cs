@@ -99,13 +99,13 @@ namespace AppClient.Tests
 
             Click("lbl_Fixed");
             Assert.Equal(1, app.Mess.CurrentPreset);
-            Assert.NotNull(app.Find<Form>("Frm001a"));
+            Assert.NotNull(app.Find<Form>("FrmSound"));
             Assert.True(IsMarked("C_1"));
             Assert.Contains(app.DeviceLines(), l => l.Contains("load preset=1"));
 
             Click("lbl_Custom");
             Assert.Equal(5, app.Mess.CurrentPreset);
-            Assert.Null(app.Find<Form>("Frm001a"));
+            Assert.Null(app.Find<Form>("FrmSound"));
             Assert.Equal(Marked, app.Ui(() => app.Find<Control>("lbl_Custom").BackColor));
             Assert.Contains(app.DeviceLines(), l => l.Contains("load preset=5"));
         }
@@ -166,8 +166,8 @@ namespace AppClient.Tests
             Online(true);
             Assert.Equal(1, app.Mess.CurrentPreset);
             app.RaiseLater(app.Main, "OnKeyDown", new KeyEventArgs(Keys.S | Keys.Control | Keys.Shift));
-            Frm003 box = null;
-            App.WaitFor(() => (box = Application.OpenForms.OfType<Frm003>().FirstOrDefault()) != null && box.Visible);
+            FrmPassword box = null;
+            App.WaitFor(() => (box = Application.OpenForms.OfType<FrmPassword>().FirstOrDefault()) != null && box.Visible);
             Control pw = app.Find<Control>(box, "txt_Pw");
             try
             {
@@ -177,7 +177,7 @@ namespace AppClient.Tests
                 app.Ui(() => pw.Text = Password());
                 app.Ui(() => app.Find<Button>(box, "btn_OK").PerformClick());
                 App.WaitFor(() => app.Ui(() => !box.Visible && !app.Find<Control>("C_1").Visible));
-                Assert.Null(app.Find<Form>("Frm001a"));
+                Assert.Null(app.Find<Form>("FrmSound"));
 
                 app.DeviceLines();
                 app.RaiseLater(app.Find<Control>("S_5"), "OnClick", EventArgs.Empty);
@@ -280,7 +280,7 @@ namespace AppClient.Tests
         {
             Online();
             Mode(true);
-            FrmAarhivea dlg = app.ShowDialog(() => new FrmAarhivea { ArcIndex = 9 });
+            FrmArchive dlg = app.ShowDialog(() => new FrmArchive { ArcIndex = 9 });
             Enter(dlg, " ");
             Assert.Contains(AppCommon.GetText("M0005"), app.AnswerMessage(DialogResult.OK));
             Enter(dlg, "现场");
@@ -296,7 +296,7 @@ namespace AppClient.Tests
             Assert.Equal(1, app.Mess.PresetFlag[9]);
             Assert.Equal(-2f, app.Mess.Aarhive[9].GainList["Out0"].Gain.Value);
 
-            dlg = app.ShowDialog(() => new FrmAarhivea { ArcIndex = 9, ArcName = "Live" });
+            dlg = app.ShowDialog(() => new FrmArchive { ArcIndex = 9, ArcName = "Live" });
             Enter(dlg, "Live");
             Assert.Contains(AppCommon.GetText("M0007"), app.AnswerMessage(DialogResult.No));
             Assert.True(app.Ui(() => dlg.Visible));
@@ -309,14 +309,14 @@ namespace AppClient.Tests
         public void The_eq_preset_dialog_saves_a_channels_eq_to_a_file_or_to_the_devices_eq_preset_slot()
         {
             Online();
-            Func<int, FrmEqPreseta> open = n => app.ShowDialog(() => new FrmEqPreseta { PresetIndex = n, Channel = "Out2", DevRow = CSysMess.CurDevRow });
+            Func<int, FrmEqPreset> open = n => app.ShowDialog(() => new FrmEqPreset { PresetIndex = n, Channel = "Out2", DevRow = CSysMess.CurDevRow });
             string dir = Path.Combine(Application.StartupPath, "EQPresets"), rock = Path.Combine(dir, "Rock.EOutI8"), jazz = Path.Combine(dir, "Jazz.EOutI8"), blues = Path.Combine(dir, "Blues.EOutI8");
             foreach (string f in new[] { rock, jazz, blues })
                 File.Delete(f);
             app.Ui(() => app.Mess.PeqList["Out2"][1].Peq.Fc = 2345);
             app.Ui(() => app.Mess.HpfList["Out2"].Hlpf.Fc = 80);
 
-            FrmEqPreseta dlg = open(0);
+            FrmEqPreset dlg = open(0);
             Enter(dlg, "");
             Assert.Contains(AppCommon.GetText("M0038"), app.AnswerMessage(DialogResult.OK));
             Enter(dlg, "Rock");
@@ -334,7 +334,7 @@ namespace AppClient.Tests
             App.WaitFor(() => app.Ui(() => dlg.DialogResult) == DialogResult.OK);
 
             // A rename onto a name in use keeps the file, and the next name takes it.
-            dlg = app.ShowDialog(() => new FrmEqPreseta { Channel = "Out2", DevRow = CSysMess.CurDevRow, IsRename = true, SavePath = rock, PresetName = "Rock" });
+            dlg = app.ShowDialog(() => new FrmEqPreset { Channel = "Out2", DevRow = CSysMess.CurDevRow, IsRename = true, SavePath = rock, PresetName = "Rock" });
             Enter(dlg, "Jazz");
             Assert.Contains(AppCommon.GetText("M0057"), app.AnswerMessage(DialogResult.OK));
             Assert.True(File.Exists(rock));
@@ -345,7 +345,7 @@ namespace AppClient.Tests
 
             // Overwriting a file: under a name in use it stays; under its own name it takes the channel's eq.
             app.Ui(() => app.Mess.PeqList["Out2"][1].Peq.Fc = 3456);
-            dlg = app.ShowDialog(() => new FrmEqPreseta { Channel = "Out2", DevRow = CSysMess.CurDevRow, SavePath = blues, PresetName = "Blues" });
+            dlg = app.ShowDialog(() => new FrmEqPreset { Channel = "Out2", DevRow = CSysMess.CurDevRow, SavePath = blues, PresetName = "Blues" });
             Enter(dlg, "Jazz");
             Assert.Contains(AppCommon.GetText("M0057"), app.AnswerMessage(DialogResult.OK));
             Assert.True(File.Exists(blues));
@@ -371,10 +371,10 @@ namespace AppClient.Tests
             }
         }
 
-        /// <summary>The password Frm003 compares the entry with, read from its code.</summary>
+        /// <summary>The password FrmPassword compares the entry with, read from its code.</summary>
         static string Password()
         {
-            MethodInfo m = typeof(Frm003).GetMethod("btn_OK_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo m = typeof(FrmPassword).GetMethod("btn_OK_Click", BindingFlags.Instance | BindingFlags.NonPublic);
             byte[] il = m.GetMethodBody().GetILAsByteArray();
             int i = Enumerable.Range(0, il.Length - 4).First(n => il[n] == 0x72 && il[n + 4] == 0x70);
             return m.Module.ResolveString(BitConverter.ToInt32(il, i + 1));

@@ -1,6 +1,6 @@
 namespace AppClient
 {
-    partial class Frm001
+    partial class FrmEq
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -54,7 +54,7 @@ namespace AppClient
         /// </summary>
         private void InitializeComponent()
         {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm001));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmEq));
 			WinCtls.EqItem eqItem1 = new WinCtls.EqItem();
 			WinCtls.EqItem eqItem2 = new WinCtls.EqItem();
 			WinCtls.EqItem eqItem3 = new WinCtls.EqItem();
@@ -693,7 +693,7 @@ namespace AppClient
 			this.tmHlp.SynchronizingObject = this;
 			this.tmHlp.Tag = null;
 			// 
-			// Frm001
+			// FrmEq
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(1003, 372);
@@ -701,8 +701,8 @@ namespace AppClient
 			this.Controls.Add(this.myPanel1);
 			this.Controls.Add(this.pnl_Eq);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			this.Name = "Frm001";
-			this.Text = "Frm001";
+			this.Name = "FrmEq";
+			this.Text = "FrmEq";
 			this.myPanel2.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.Eq)).EndInit();
 			this.myPanel1.ResumeLayout(false);

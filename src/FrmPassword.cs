@@ -11,7 +11,7 @@ namespace AppClient
     /// Password prompt for restricted functions. The caller reads DialogResult, which is OK only
     /// after a matching entry and Cancel when the window is closed.
     /// </summary>
-    public class Frm003 : BaseForm
+    public class FrmPassword : BaseForm
     {
         private WinCtls.MyLable myLable1;
         private WinCtls.MyBaseTextBox txt_Pw;
@@ -23,7 +23,7 @@ namespace AppClient
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public Frm003()
+        public FrmPassword()
         {
             //
             // Windows 窗体设计器支持所必需的
@@ -135,7 +135,7 @@ namespace AppClient
             this.lbl_Err.TextStyle = WinCtls.TextStyle.Normal;
             this.lbl_Err.Visible = false;
             // 
-            // Frm003
+            // FrmPassword
             // 
             this.AcceptButton = this.btn_OK;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -147,7 +147,7 @@ namespace AppClient
             this.Controls.Add(this.txt_Pw);
             this.Controls.Add(this.myLable1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Name = "Frm003";
+            this.Name = "FrmPassword";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "请输入密码";
             this.ResumeLayout(false);

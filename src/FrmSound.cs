@@ -7,11 +7,11 @@ using WinCtls;
 namespace AppClient
 {
 	/// <summary>
-	/// Description of Frm001a.
+	/// Description of FrmSound.
 	/// </summary>
-	public partial class Frm001a : BaseForm
+	public partial class FrmSound : BaseForm
 	{
-		public Frm001a()
+		public FrmSound()
 		{
 			//
 			// The InitializeComponent() call is required for Windows Forms designer support.
@@ -39,7 +39,7 @@ namespace AppClient
 		}
 		
 		
-		void Frm001aLoad(object sender, EventArgs e)
+		void FrmSoundLoad(object sender, EventArgs e)
 		{
 			SetLanguage();
 			RefreshForm();

@@ -10,7 +10,7 @@ namespace AppClient
     /// <summary>
     /// 路由
     /// </summary>
-    public class Frm002 : BaseForm
+    public class FrmRoute : BaseForm
     {
         #region Components
         private MyLable myLable1;
@@ -46,7 +46,7 @@ namespace AppClient
         private MyLable myLable18;
         private System.ComponentModel.IContainer components = null;
         #endregion
-        public Frm002()
+        public FrmRoute()
         {
             InitializeComponent();
             // Only MixControl children of pnl_Mix get the click handler.
@@ -62,7 +62,7 @@ namespace AppClient
         {
             AppCommon.SetText(this);
         }
-        private void Frm002_Load(object sender, EventArgs e)
+        private void FrmRoute_Load(object sender, EventArgs e)
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             byte proid = Convert.ToByte(CSysMess.CurDevRow["proid"].ToString());
@@ -138,7 +138,7 @@ namespace AppClient
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm002));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmRoute));
             this.myLable14 = new WinCtls.MyLable();
             this.myLable13 = new WinCtls.MyLable();
             this.pnl_Mix = new WinCtls.MyPanel();
@@ -532,7 +532,7 @@ namespace AppClient
             this.myLable18.Text = "CH 5";
             this.myLable18.TextStyle = WinCtls.TextStyle.StaticText;
             // 
-            // Frm002
+            // FrmRoute
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(794, 505);
@@ -558,10 +558,10 @@ namespace AppClient
             this.Controls.Add(this.myLable2);
             this.Controls.Add(this.myLable1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-            this.Name = "Frm002";
+            this.Name = "FrmRoute";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "路由设置";
-            this.Load += new System.EventHandler(this.Frm002_Load);
+            this.Load += new System.EventHandler(this.FrmRoute_Load);
             this.pnl_Mix.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -1,6 +1,6 @@
 namespace AppClient
 {
-	partial class Frm001a
+	partial class FrmSound
 	{
 		/// <summary>
 		/// Designer variable used to keep track of non-visual components.
@@ -28,7 +28,7 @@ namespace AppClient
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm001a));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmSound));
 			this.lbl_Yx = new WinCtls.MyLable();
 			this.pnl_Sound = new WinCtls.MyPanel();
 			this.switch_BoostOn = new AppClient.SwitchTest();
@@ -323,7 +323,7 @@ namespace AppClient
 			this.switch_SoundOn.TabStop = false;
 			this.switch_SoundOn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Switch_SoundOnMouseClick);
 			// 
-			// Frm001a
+			// FrmSound
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -333,9 +333,9 @@ namespace AppClient
 			this.Controls.Add(this.pnl_Sound);
 			this.Controls.Add(this.myLable1);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			this.Name = "Frm001a";
-			this.Text = "Frm001a";
-			this.Load += new System.EventHandler(this.Frm001aLoad);
+			this.Name = "FrmSound";
+			this.Text = "FrmSound";
+			this.Load += new System.EventHandler(this.FrmSoundLoad);
 			this.pnl_Sound.ResumeLayout(false);
 			this.pnl_Sound.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.switch_BoostOn)).EndInit();

@@ -11,7 +11,7 @@ namespace AppClient
     /// Names and saves one channel's equalizer and filter settings. With ProMode 0 they go to a
     /// file under EQPresets; otherwise they go into the device's preset slot at PresetIndex.
     /// </summary>
-    public class FrmEqPreseta : Win8Base
+    public class FrmEqPreset : Win8Base
     {
         private WinCtls.MyBaseButton btn_Ok;
         private WinCtls.MyBaseButton btn_Close;
@@ -38,7 +38,7 @@ namespace AppClient
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        public FrmEqPreseta()
+        public FrmEqPreset()
         {
             //
             // Windows 窗体设计器支持所必需的
@@ -124,7 +124,7 @@ namespace AppClient
         }
 
 
-        private void FrmEqPreseta_Load(object sender, EventArgs e)
+        private void FrmEqPreset_Load(object sender, EventArgs e)
         {
             this.SetColor();
             string lable = AppCommon.GetText("C0030");
@@ -322,7 +322,7 @@ namespace AppClient
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmEqPreseta));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmEqPreset));
             this.btn_Ok = new WinCtls.MyBaseButton();
             this.btn_Close = new WinCtls.MyBaseButton();
             this.txt_name = new WinCtls.MyTextBox();
@@ -402,7 +402,7 @@ namespace AppClient
             this.pnl.Size = new System.Drawing.Size(311, 106);
             this.pnl.TabIndex = 7;
             // 
-            // FrmEqPreseta
+            // FrmEqPreset
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -416,11 +416,11 @@ namespace AppClient
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "FrmEqPreseta";
+            this.Name = "FrmEqPreset";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Please enter the preset name";
-            this.Load += new System.EventHandler(this.FrmEqPreseta_Load);
+            this.Load += new System.EventHandler(this.FrmEqPreset_Load);
             this.pnl.ResumeLayout(false);
             this.pnl.PerformLayout();
             this.ResumeLayout(false);

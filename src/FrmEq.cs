@@ -8,9 +8,9 @@ using DevOpt;
 
 namespace AppClient
 {   
-    public partial class Frm001 : BaseForm
+    public partial class FrmEq : BaseForm
     {
-        public Frm001()
+        public FrmEq()
         {
             InitializeComponent();
 
