@@ -26,7 +26,7 @@ namespace AppClient
         #endregion
 
         #region Fields
-        private int ad;
+        private int arcIndex;
         private string _arcname = "";
         private IContainer components = null;
         #endregion
@@ -46,8 +46,8 @@ namespace AppClient
         /// </summary>
         public int ArcIndex
         {
-            get { return this.ad; }
-            set { this.ad = value; }
+            get { return this.arcIndex; }
+            set { this.arcIndex = value; }
         }
 
         /// <summary>

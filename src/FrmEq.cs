@@ -253,7 +253,7 @@ namespace AppClient
 
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             
-            bool bol = false;
+            bool reEnable = false;
             // If the band is active, the device first gets it bypassed and then re-enabled, so two
             // frames go out; a band already bypassed gets a single frame. This order is kept as
             // shown; merging the frames changes what the device receives.
@@ -261,9 +261,9 @@ namespace AppClient
             {
                 dm.PeqList[_chn][tmEq.EqIndex].Peq.Bypass = 1;
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][tmEq.EqIndex], 6, false);
-                bol = true;
+                reEnable = true;
             }
-            if (bol)
+            if (reEnable)
             {
                 dm.PeqList[_chn][tmEq.EqIndex].Peq.Bypass = 0;
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][tmEq.EqIndex], 6, false);
@@ -277,7 +277,7 @@ namespace AppClient
             if (_linkChn == "")
                 return;
             //关联操作
-            bol = false;
+            reEnable = false;
             // The linked channel's band is overwritten with a clone of this channel's band, so
             // later edits here do not reach the link's object until the next send. Its bypass is
             // cycled in the same way as above.
@@ -286,9 +286,9 @@ namespace AppClient
             {
                 dm.PeqList[_linkChn][tmEq.EqIndex].Peq.Bypass = 1;
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_linkChn][tmEq.EqIndex], 6, false);
-                bol = true;
+                reEnable = true;
             }
-            if (bol)
+            if (reEnable)
             {
                 dm.PeqList[_linkChn][tmEq.EqIndex].Peq.Bypass = 0;
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_linkChn][tmEq.EqIndex], 6, false);

@@ -16,10 +16,10 @@ namespace AppClient
     {
         bool _userMode = true;
         bool _isPassword = false;
-        Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         bool _isRead = false;
         bool _isAddFrame = false;
-        bool _isDisConect = false;
+        bool _isDisconnected = false;
         int _readMark = 0;
         byte _presetIndex = 0x02;
         string _savePath = "";
@@ -405,7 +405,7 @@ namespace AppClient
             if (_isRead)
                 return ;
 
-            if (_isDisConect)
+            if (_isDisconnected)
                 return ;
 
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
@@ -611,7 +611,7 @@ namespace AppClient
             DevMess omess = CSysMess.CurDevRow["mess"] as DevMess;
 
             Dictionary<string, string> inputs = new Dictionary<string, string>();
-            Dictionary<string, string> ouputs = new Dictionary<string, string>();
+            Dictionary<string, string> outputs = new Dictionary<string, string>();
 
             List<int> tempList = CSysMess.CurDevRow["eqshownum"] as List<int>;
 
@@ -625,7 +625,7 @@ namespace AppClient
                 foreach (string item in omess.OutputNames.Keys)
                 {
                     string key = item;
-                    ouputs.Add(key, omess.OutputNames[key]);
+                    outputs.Add(key, omess.OutputNames[key]);
                 }
 
             }
@@ -635,8 +635,8 @@ namespace AppClient
             // The same model keeps the channel names it had.
             foreach (string key in inputs.Keys)
                 mess.InputNames[key] = inputs[key];
-            foreach (string key in ouputs.Keys)
-                mess.OutputNames[key] = ouputs[key];
+            foreach (string key in outputs.Keys)
+                mess.OutputNames[key] = outputs[key];
             
             mess.BaseMode = bm;
             mess.DevInf = devInf;
@@ -722,15 +722,15 @@ namespace AppClient
                         {
                             if (_isAddFrame)
                             {
-                                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, 0X00, true);
+                                _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, 0X00, true);
 
                                 if (mess.DevInf.ProId == 17)
                                 {
                                     DataFrame onlinef = FrameBuild.BuildFrame(CSysMess.CurDevRow, new ProOnlineTest(), (byte)0x1a);
-                                    _tempDic.Enqueue(onlinef);
+                                    _frameQueue.Enqueue(onlinef);
                                 }
 
-                                frm.Maximum = _tempDic.Count;
+                                frm.Maximum = _frameQueue.Count;
 
                                 _isAddFrame = false;
 
@@ -740,7 +740,7 @@ namespace AppClient
                                 SetEnable(false);
                             }
 
-                            if (_tempDic.Count == 0)
+                            if (_frameQueue.Count == 0)
                             {
                                 frm.BarValue = frm.Maximum;
                                 _isRead = false;
@@ -751,16 +751,16 @@ namespace AppClient
                             }
                             else
                             {
-                                frm.BarValue = frm.Maximum - _tempDic.Count;
+                                frm.BarValue = frm.Maximum - _frameQueue.Count;
 
-                                DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                             }
 
                         }
                         break;
                     case 0x01://另存为;
                         {
-                            if (_tempDic.Count == 0)
+                            if (_frameQueue.Count == 0)
                             {
                                 _fac.Presets[_presetIndex] = AppCommon.BuildArchive(CSysMess.CurDevRow);
                                 _fac.PresetNames[_presetIndex] = mess.ArchiveNames[_presetIndex];
@@ -774,9 +774,9 @@ namespace AppClient
 
                                     _presetIndex = (byte)i;
 
-                                    _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, _presetIndex, false);
+                                    _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, _presetIndex, false);
 
-                                    DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                    DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
 
                                     isFind = true;
 
@@ -808,13 +808,13 @@ namespace AppClient
                             {
                                 frm.BarValue += 1;
 
-                                DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                             }
                         }
                         break;
                     case 0x02://打开文件;
                         {
-                            if (_tempDic.Count == 0)
+                            if (_frameQueue.Count == 0)
                             {
                                 bool isFind = false;
 
@@ -837,7 +837,7 @@ namespace AppClient
 
                                     AppCommon.TbCurrPreset(mess, _fac.Presets[_presetIndex]);
 
-                                    _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x06, 0x00, false);
+                                    _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x06, 0x00, false);
 
                                     ppsSave = new ProPresetSave();
 
@@ -845,14 +845,14 @@ namespace AppClient
                                     ppsSave.PresetName = _fac.PresetNames[i].PadRight(0x14, ' ').ToCharArray();
 
                                     df = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, (byte)0X0A);
-                                    _tempDic.Enqueue(df);
+                                    _frameQueue.Enqueue(df);
 
                                     prc = new ProPresetCopy();
                                     prc.PresetNo = _presetIndex;
                                     prc.SaveFlag = (uint)0x02;
 
                                     df1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, (byte)0x0D);
-                                    _tempDic.Enqueue(df1);
+                                    _frameQueue.Enqueue(df1);
 
                                     if (_fac.BootPreset == _presetIndex)
                                     {
@@ -862,10 +862,10 @@ namespace AppClient
                                         bootLoad.LoadNo = mess.BootPreset;
 
                                         df = FrameBuild.BuildFrame(CSysMess.CurDevRow, bootLoad, (byte)0x08);
-                                        _tempDic.Enqueue(df);
+                                        _frameQueue.Enqueue(df);
                                     }
 
-                                    frm.Maximum = _tempDic.Count * 6;
+                                    frm.Maximum = _frameQueue.Count * 6;
 
                                     prc.SaveFlag = (uint)0x01;
 
@@ -924,13 +924,13 @@ namespace AppClient
                             {
                                 frm.BarValue += 1;
 
-                                DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                             }
                         }
                         break;
                     case 0x03://导入PARM
                         {
-                            if (_tempDic.Count == 0)
+                            if (_frameQueue.Count == 0)
                             {
                                 frm.BarValue = frm.Maximum;
 
@@ -946,9 +946,9 @@ namespace AppClient
                             }
                             else
                             {
-                                frm.BarValue = frm.Maximum - _tempDic.Count;
+                                frm.BarValue = frm.Maximum - _frameQueue.Count;
 
-                                DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                                DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                             }
                         }
                         break;
@@ -1053,11 +1053,11 @@ namespace AppClient
 
                 mess.PresetIndex = _presetIndex;
 
-                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, _presetIndex, false);
+                _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, _presetIndex, false);
 
-                frm.Maximum = _tempDic.Count * 6;
+                frm.Maximum = _frameQueue.Count * 6;
                 
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 
                 break;
             }
@@ -1080,15 +1080,15 @@ namespace AppClient
             if (!mess.Online) 
                 return;
 
-            OpenFileDialog sfd = new OpenFileDialog();
+            OpenFileDialog ofd = new OpenFileDialog();
 
             string ext = CSysMess.CurDevRow["unit"] + "Presets";
 
-            sfd.Filter = ext +" files(*." + ext + ")|*." + ext;
-            sfd.FilterIndex = 1;
-            sfd.RestoreDirectory = true;
+            ofd.Filter = ext +" files(*." + ext + ")|*." + ext;
+            ofd.FilterIndex = 1;
+            ofd.RestoreDirectory = true;
 
-            if (sfd.ShowDialog() != DialogResult.OK)
+            if (ofd.ShowDialog() != DialogResult.OK)
                 return;
 
             if (AppCommon.ShowYesNoQuestion("M0002") != DialogResult.Yes)
@@ -1098,7 +1098,7 @@ namespace AppClient
 
             mess.Aarhive[0] = arch;
 
-            string path = sfd.FileName;
+            string path = ofd.FileName;
 
             if (!File.Exists(path))
                 return;
@@ -1160,10 +1160,10 @@ namespace AppClient
 
                         AppCommon.TbCurrPreset(mess, _fac.Presets[_presetIndex]);
 
-                        _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x06, 0x00, false);
+                        _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x06, 0x00, false);
 
                         df = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.Sound, (byte)0x1b);
-                        _tempDic.Enqueue(df);
+                        _frameQueue.Enqueue(df);
 
                         ppsSave = new ProPresetSave();
 
@@ -1171,16 +1171,16 @@ namespace AppClient
                         ppsSave.PresetName = _fac.PresetNames[i].PadRight(0x14, ' ').ToCharArray();
 
                         df = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, (byte)0X0A);
-                        _tempDic.Enqueue(df);
+                        _frameQueue.Enqueue(df);
 
                         prc = new ProPresetCopy();
                         prc.PresetNo = _presetIndex;
                         prc.SaveFlag = (uint)0x02;
 
                         df1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, (byte)0x0D);
-                        _tempDic.Enqueue(df1);
+                        _frameQueue.Enqueue(df1);
 
-                        frm.Maximum = _tempDic.Count * 6;
+                        frm.Maximum = _frameQueue.Count * 6;
 
                         prc.SaveFlag = (uint)0x01;
 
@@ -1244,14 +1244,14 @@ namespace AppClient
             if (!mess.Online)
                 return;
 
-            OpenFileDialog sfd = new OpenFileDialog();
-            sfd.Filter = "Parm files(*.Parm)|*.Parm";
-            sfd.FilterIndex = 1;
-            sfd.RestoreDirectory = true;
-            if (sfd.ShowDialog() != DialogResult.OK)
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "Parm files(*.Parm)|*.Parm";
+            ofd.FilterIndex = 1;
+            ofd.RestoreDirectory = true;
+            if (ofd.ShowDialog() != DialogResult.OK)
                 return;
 
-            string path = sfd.FileName;
+            string path = ofd.FileName;
 
             if (!File.Exists(path))
                 return;
@@ -1279,7 +1279,7 @@ namespace AppClient
 
                     AppCommon.TbCurrPreset(mess, _fac.Presets[0x00]);
 
-                    _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x06, 0x00, false);
+                    _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x06, 0x00, false);
 
                     FrmProcess frm = null;
 
@@ -1291,9 +1291,9 @@ namespace AppClient
 
                     frm = this.Controls["FrmProcess"] as FrmProcess;
 
-                    frm.Maximum = _tempDic.Count-1;
+                    frm.Maximum = _frameQueue.Count-1;
 
-                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
                 }
 
                 
@@ -1719,23 +1719,23 @@ namespace AppClient
 
             mess.PresetIndex = presetInd;
 
-            _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, presetInd, false);
+            _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, presetInd, false);
 
             ProPresetLoad loadPre = new ProPresetLoad();
 
             loadPre.LoadNo = presetInd;
 
             DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, (byte)0x0b);
-            _tempDic.Enqueue(df);
+            _frameQueue.Enqueue(df);
 
-            frm.Maximum = _tempDic.Count;
+            frm.Maximum = _frameQueue.Count;
 
             mess.PresetIndex = 0x00;
             mess.CurrentPreset = presetInd;
 
             _isRead = true;
 
-            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
 
             SetEnable(false);
         }
@@ -1805,7 +1805,7 @@ namespace AppClient
             {
                 UsbDataSend.SetWait(false);
                 tm.Enabled = true;
-                _isDisConect = false;
+                _isDisconnected = false;
 
                 string key = CSysMess.CurDevRow["guid"].ToString();
 
@@ -1819,7 +1819,7 @@ namespace AppClient
                 DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
                 mess.Online = false;
 
-                _isDisConect = true;
+                _isDisconnected = true;
 
                 SetState(CSysMess.CurDevRow["guid"].ToString());
             }
@@ -1876,23 +1876,23 @@ namespace AppClient
 
                 mess.PresetIndex = p;
 
-                _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, p, false);
+                _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, p, false);
 
                 ProPresetLoad loadPre = new ProPresetLoad();
 
                 loadPre.LoadNo = p;
 
                 DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, (byte)0x0b);
-                _tempDic.Enqueue(df);
+                _frameQueue.Enqueue(df);
 
-                frm.Maximum = _tempDic.Count;
+                frm.Maximum = _frameQueue.Count;
 
                 mess.PresetIndex = 0x00;
                 mess.CurrentPreset = p;
 
                 _isRead = true;
 
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
 
                 SetEnable(false);
             }
@@ -1953,23 +1953,23 @@ namespace AppClient
 
             mess.PresetIndex = p;
 
-            _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, p, false);
+            _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, p, false);
 
             ProPresetLoad loadPre = new ProPresetLoad();
 
             loadPre.LoadNo = p;
 
             DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, (byte)0x0b);
-            _tempDic.Enqueue(df);
+            _frameQueue.Enqueue(df);
 
-            frm.Maximum = _tempDic.Count;
+            frm.Maximum = _frameQueue.Count;
 
             mess.PresetIndex = 0x00;
             mess.CurrentPreset = p;
 
             _isRead = true;
 
-            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
 
             SetEnable(false);
         }
@@ -2065,7 +2065,7 @@ namespace AppClient
 
             CSysMess.SystemSet.LinkMode = linkmd;
 
-            _isDisConect = false;
+            _isDisconnected = false;
 
             if (linkmd == 0)
             {

@@ -109,10 +109,9 @@ namespace AppClient
 		{
 			var mess=CSysMess.CurDevRow["mess"] as DevMess;
 			SwitchTest switchtest=sender as SwitchTest;
-			string k=switchtest.Name;
 			// Cases match the designer's control names, so renaming a switch stops its field
 			// updating while the frame is still built.
-			switch (k) {
+			switch (switchtest.Name) {
 				case "switch_EmperorOn":
 					mess.Sound.EmperorOn=Convert.ToSByte(this.switch_EmperorOn.Switch);					
 					break;
@@ -132,9 +131,9 @@ namespace AppClient
 		/// </summary>
 		void Kob_ValueChanged(object sender, EventArgs e)
 		{
-			var q=sender as KobText;
+			var kob=sender as KobText;
 			DevMess mess=CSysMess.CurDevRow["mess"] as DevMess;
-			switch (q.Name) {
+			switch (kob.Name) {
 				case "kob_Emperor":
 					mess.Sound.Emperor=Convert.ToSByte(this.kob_Emperor.Value);
 					break;
