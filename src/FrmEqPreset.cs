@@ -172,7 +172,7 @@ namespace AppClient
 
 
                     preset.Index = PresetIndex;
-                    preset.ProId = (uint)dev.DevInf.ProId;
+                    preset.ProId = dev.DevInf.ProId;
                     preset.Unit = DevRow["unit"].ToString();
                     // A channel whose name contains "In" is an input (InOrOut 1, PEQ only). Any
                     // other channel is an output (InOrOut 2) and also carries its high-pass and

@@ -470,7 +470,7 @@ namespace AppClient
 
             this.Invoke((MethodInvoker)delegate()
             {
-                if (!CSysMess.ModuleDt.ContainsKey((uint)inf.ProId) || !CSysMess.DefValueDt.ContainsKey((uint)inf.ProId))
+                if (!CSysMess.ModuleDt.ContainsKey(inf.ProId) || !CSysMess.DefValueDt.ContainsKey(inf.ProId))
                     return ;
                 
                 string devName = "";
@@ -491,7 +491,7 @@ namespace AppClient
 
                 ProPresetInfoGet req = new ProPresetInfoGet();
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, req, (byte)0x07, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, req, 0x07, false);
 
                 //枚举设备参数并发送
                 
@@ -726,7 +726,7 @@ namespace AppClient
 
                                 if (mess.DevInf.ProId == 17)
                                 {
-                                    DataFrame onlinef = FrameBuild.BuildFrame(CSysMess.CurDevRow, new ProOnlineTest(), (byte)0x1a);
+                                    DataFrame onlinef = FrameBuild.BuildFrame(CSysMess.CurDevRow, new ProOnlineTest(), 0x1a);
                                     _frameQueue.Enqueue(onlinef);
                                 }
 
@@ -844,32 +844,32 @@ namespace AppClient
                                     ppsSave.PresetNo = _presetIndex;
                                     ppsSave.PresetName = _fac.PresetNames[i].PadRight(0x14, ' ').ToCharArray();
 
-                                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, (byte)0X0A);
+                                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, 0X0A);
                                     _frameQueue.Enqueue(df);
 
                                     prc = new ProPresetCopy();
                                     prc.PresetNo = _presetIndex;
-                                    prc.SaveFlag = (uint)0x02;
+                                    prc.SaveFlag = 0x02;
 
-                                    df1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, (byte)0x0D);
+                                    df1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, 0x0D);
                                     _frameQueue.Enqueue(df1);
 
                                     if (_fac.BootPreset == _presetIndex)
                                     {
-                                        mess.BootPreset = (uint)_presetIndex;
+                                        mess.BootPreset = _presetIndex;
                                         ProPresetLoad bootLoad = new ProPresetLoad();
 
                                         bootLoad.LoadNo = mess.BootPreset;
 
-                                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, bootLoad, (byte)0x08);
+                                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, bootLoad, 0x08);
                                         _frameQueue.Enqueue(df);
                                     }
 
                                     frm.Maximum = _frameQueue.Count * 6;
 
-                                    prc.SaveFlag = (uint)0x01;
+                                    prc.SaveFlag = 0x01;
 
-                                    FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, (byte)0x0D, false);
+                                    FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, 0x0D, false);
 
                                     isFind = true;
 
@@ -887,13 +887,13 @@ namespace AppClient
                                         ProPresetLoad loadPres = new ProPresetLoad();
                                         loadPres.LoadNo = mess.CurrentPreset;
 
-                                        FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPres, (byte)0x0b, false);
+                                        FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPres, 0x0b, false);
 
                                         Thread.Sleep(200);
 
                                         ProPresetInfoGet req = new ProPresetInfoGet();
 
-                                        FrameBuild.BuildFrame(CSysMess.CurDevRow, req, (byte)0x07, false);
+                                        FrameBuild.BuildFrame(CSysMess.CurDevRow, req, 0x07, false);
                                     }
                                     else
                                     {
@@ -1162,7 +1162,7 @@ namespace AppClient
 
                         _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x06, 0x00, false);
 
-                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.Sound, (byte)0x1b);
+                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.Sound, 0x1b);
                         _frameQueue.Enqueue(df);
 
                         ppsSave = new ProPresetSave();
@@ -1170,21 +1170,21 @@ namespace AppClient
                         ppsSave.PresetNo = _presetIndex;
                         ppsSave.PresetName = _fac.PresetNames[i].PadRight(0x14, ' ').ToCharArray();
 
-                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, (byte)0X0A);
+                        df = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, 0X0A);
                         _frameQueue.Enqueue(df);
 
                         prc = new ProPresetCopy();
                         prc.PresetNo = _presetIndex;
-                        prc.SaveFlag = (uint)0x02;
+                        prc.SaveFlag = 0x02;
 
-                        df1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, (byte)0x0D);
+                        df1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, 0x0D);
                         _frameQueue.Enqueue(df1);
 
                         frm.Maximum = _frameQueue.Count * 6;
 
-                        prc.SaveFlag = (uint)0x01;
+                        prc.SaveFlag = 0x01;
 
-                        FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, (byte)0x0D, false);
+                        FrameBuild.BuildFrame(CSysMess.CurDevRow, prc, 0x0D, false);
 
                         break;
                     }
@@ -1322,7 +1322,7 @@ namespace AppClient
             mess.GainList[chn].Gain.Mute = ctr.Mute;
             mess.GainList[chn].Gain.Phase = ctr.Phase;
 
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[chn], (byte)0x06, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[chn], 0x06, false);
         }
 
         void gain_ValueChanged(object sender, EventArgs e)
@@ -1335,7 +1335,7 @@ namespace AppClient
 
             mess.GainList[chn].Gain.Value = ctr.Gain;
 
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[chn], (byte)0x06, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[chn], 0x06, false);
         }
 
         private void delay_ValueChanged(object sender, EventArgs e)
@@ -1355,7 +1355,7 @@ namespace AppClient
                 mess.DelayList[chn].Delay.Time = ctr.Delay;
             }
 
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[chn], (byte)0x06, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[chn], 0x06, false);
         }
 
         private void btn_Flink_Click(object sender, EventArgs e)
@@ -1402,8 +1402,8 @@ namespace AppClient
                 mess.HpfList[_linkChn].Hlpf = (Hlpf)(mess.HpfList[_chn].Hlpf.Clone());
                 mess.LpfList[_linkChn].Hlpf = (Hlpf)(mess.LpfList[_chn].Hlpf.Clone());
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], (byte)0x06, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], (byte)0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], 0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], 0x06, false);
 
             }
 
@@ -1452,8 +1452,8 @@ namespace AppClient
                 mess.HpfList[_linkChn].Hlpf = (Hlpf)(mess.HpfList[_chn].Hlpf.Clone());
                 mess.LpfList[_linkChn].Hlpf = (Hlpf)(mess.LpfList[_chn].Hlpf.Clone());
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], (byte)0x06, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], (byte)0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], 0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], 0x06, false);
                 
             }
 
@@ -1502,8 +1502,8 @@ namespace AppClient
                 mess.HpfList[_linkChn].Hlpf = (Hlpf)(mess.HpfList[_chn].Hlpf.Clone());
                 mess.LpfList[_linkChn].Hlpf = (Hlpf)(mess.LpfList[_chn].Hlpf.Clone());
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], (byte)0x06, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], (byte)0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], 0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], 0x06, false);
 
             }
 
@@ -1552,8 +1552,8 @@ namespace AppClient
                 mess.HpfList[_linkChn].Hlpf = (Hlpf)(mess.HpfList[_chn].Hlpf.Clone());
                 mess.LpfList[_linkChn].Hlpf = (Hlpf)(mess.LpfList[_chn].Hlpf.Clone());
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], (byte)0x06, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], (byte)0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], 0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], 0x06, false);
 
             }
 
@@ -1602,8 +1602,8 @@ namespace AppClient
                 mess.HpfList[_linkChn].Hlpf = (Hlpf)(mess.HpfList[_chn].Hlpf.Clone());
                 mess.LpfList[_linkChn].Hlpf = (Hlpf)(mess.LpfList[_chn].Hlpf.Clone());
 
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], (byte)0x06, false);
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], (byte)0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[_linkChn], 0x06, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[_linkChn], 0x06, false);
 
             }
 
@@ -1725,7 +1725,7 @@ namespace AppClient
 
             loadPre.LoadNo = presetInd;
 
-            DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, (byte)0x0b);
+            DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, 0x0b);
             _frameQueue.Enqueue(df);
 
             frm.Maximum = _frameQueue.Count;
@@ -1774,7 +1774,7 @@ namespace AppClient
             ppsSave.PresetNo = presetInd;
             ppsSave.PresetName = presetInd.ToString().PadRight(0x14, ' ').ToArray();
 
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, (byte)0X0A, true);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, ppsSave, 0X0A, true);
 
             mess.PresetFlag[presetInd] = 0x01;
             RefreshPreset();
@@ -1882,7 +1882,7 @@ namespace AppClient
 
                 loadPre.LoadNo = p;
 
-                DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, (byte)0x0b);
+                DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, 0x0b);
                 _frameQueue.Enqueue(df);
 
                 frm.Maximum = _frameQueue.Count;
@@ -1959,7 +1959,7 @@ namespace AppClient
 
             loadPre.LoadNo = p;
 
-            DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, (byte)0x0b);
+            DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, loadPre, 0x0b);
             _frameQueue.Enqueue(df);
 
             frm.Maximum = _frameQueue.Count;

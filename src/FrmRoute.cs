@@ -120,7 +120,7 @@ namespace AppClient
             {
                 mess.MixerList[key].Mixer.Mute = 1;
                 mess.MixerList[key].Mixer.Gain =0;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.MixerList[key], (byte)6,false); 
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.MixerList[key], 6,false); 
             }
             // With no routes in this column, no further frames are sent.
             if (mix.RouteList.Count == 0) return;
@@ -128,7 +128,7 @@ namespace AppClient
             foreach (string k in mix.RouteList)
             {
                 mess.MixerList[k].Mixer.Gain = 0;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.MixerList[k], (byte)6,false); 
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.MixerList[k], 6,false); 
             }
         }
         #region Windows Form Designer generated code
