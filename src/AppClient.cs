@@ -338,12 +338,9 @@ namespace AppClient
             this.cob_Port.Items = null;
             string[] portNames = SerialPort.GetPortNames();
             List<string> list = new List<string>();
-            using (MySerialPort mySerialPort = new MySerialPort())
+            foreach (string text in portNames)
             {
-                foreach (string text in portNames)
-                {
-                    list.Add(text);
-                }
+                list.Add(text);
             }
             this.cob_Port.Items = list.ToArray<string>();
             if (this.cob_Port.Items.Length > 0)

@@ -36,7 +36,6 @@ namespace AppClient
 
         public void InitiForm()
         {
-            DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             DataTable dtDef = CSysMess.CurDevRow["defdt"] as DataTable;
 
             // Each Select must return at least one row; an empty result throws on drs[0].
@@ -57,7 +56,6 @@ namespace AppClient
             LPF.MaxValue = float.Parse(drsLPF[0]["maxvalue"].ToString());
             LPF.MinValue = float.Parse(drsLPF[0]["minvalue"].ToString());
             LPF.SmallChange = float.Parse(drsLPF[0]["step"].ToString());
-            DataRow[] drsLTypeLST = dtDef.Select("module='LPF' and chntype='Out' and parmname='Type'"); ;
             // LPF reuses the HPF slope names and codes, so both filters must share one slope
             // table.
             LPF.SlopeItems = slpArr[0].Split(',');
@@ -221,8 +219,6 @@ namespace AppClient
         {
             int index = Eq.CurrEqIndex;
 
-            EqControl eqc = pnl_Eq.Controls["eq_" + index] as EqControl;
-            
             SetActivity(index);
         }
         
@@ -370,7 +366,6 @@ namespace AppClient
         private void Eq_HlpMoved(object sender, EventArgs e)
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            object obj = dm.HpfList[_chn];
 
             // The graph holds the high-pass at HLpList[0][0] and the low-pass at HLpList[0][1];
             // the selected item's HorL picks which one is copied into both the text bar and the
@@ -387,7 +382,6 @@ namespace AppClient
                 // Type is taken from SlopeId after SlopeValue was set on the bar, so the bar maps
                 // the graph slope to the device type.
                 dm.HpfList[_chn].Hlpf.Type = HPF.SlopeId;
-                obj = dm.HpfList[_chn];
             }
             else
             {
@@ -397,7 +391,6 @@ namespace AppClient
                 dm.LpfList[_chn].Hlpf.Bypass = Eq.HLpList[0][1].Enable;
                 dm.LpfList[_chn].Hlpf.Fc = (uint)Eq.HLpList[0][1].Fc;
                 dm.LpfList[_chn].Hlpf.Type = LPF.SlopeId;
-                obj = dm.LpfList[_chn];
             }
 
             string LableText = dm.HpfList[_chn].Hlpf.Bypass == 1 ? AppCommon.GetText("C0010") : AppCommon.GetText("C0011");

@@ -344,10 +344,6 @@ namespace AppClient
 
                 DevMess mess=rows[0]["mess"] as DevMess;
 
-                int iconindex = mess.Online?1:0;
-
-                string text = "<" + rows[0]["xh"] + "> " + rows[0]["devname"] + " - " + rows[0]["unit"];
-
                 CSysMess.Connected = mess.Online;
 
                 btn_State.Image = mess.Online ? AppClient.Properties.Resources.online : AppClient.Properties.Resources.offline;
@@ -612,8 +608,6 @@ namespace AppClient
 
             Dictionary<string, string> inputs = new Dictionary<string, string>();
             Dictionary<string, string> outputs = new Dictionary<string, string>();
-
-            List<int> tempList = CSysMess.CurDevRow["eqshownum"] as List<int>;
 
             if (omess.DevInf.ProId == devInf.ProId)
             {
@@ -1981,8 +1975,6 @@ namespace AppClient
 
         private void btn_Lang_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem tsm = sender as ToolStripMenuItem;
-
             if (CSysMess.SysLang == "L001")
             {
                 CSysMess.SysLang = "L003";

@@ -23,7 +23,6 @@ namespace DevOpt
             dt.Columns.Add("dt", typeof(object));
             dt.Columns.Add("defdt", typeof(object));
             dt.Columns.Add("mess", typeof(object));
-            dt.Columns.Add("eqshownum", typeof(object));
             CSysMess.ProjectDt = dt;
         }
 

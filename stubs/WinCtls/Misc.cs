@@ -1,6 +1,5 @@
 // Replacement for the maker's control library (WinCtls): non-visual and static types.
 using System.Drawing;
-using System.IO.Ports;
 
 namespace WinCtls
 {
@@ -24,9 +23,5 @@ namespace WinCtls
     public static class ControlMess
     {
         public static Color AppColor { get; set; } = SystemColors.Control;
-    }
-
-    public class MySerialPort : SerialPort
-    {
     }
 }
