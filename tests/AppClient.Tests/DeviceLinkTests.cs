@@ -14,7 +14,7 @@ using Xunit;
 
 namespace AppClient.Tests
 {
-    /// <summary>The device link's jobs, through the main window, read from the stand-in's output.</summary>
+    /// <summary>What the device link does, through the main window, read from the stand-in's output.</summary>
     [Collection("App")]
     public class DeviceLinkTests
     {
