@@ -105,7 +105,7 @@ namespace AppClient
                             return;
                         }
                     }
-                    DevArchive v = AppCommon.BuildArchive(CSysMess.CurDevRow);
+                    DevArchive archive = AppCommon.BuildArchive(CSysMess.CurDevRow);
                     // An occupied slot needs confirmation. Declining returns before anything is
                     // changed.
                     if (devMess.PresetFlag[this.ArcIndex] == 1)
@@ -115,7 +115,7 @@ namespace AppClient
                             return;
                         }
                     }
-                    devMess.Aarhive[this.ArcIndex] = v;
+                    devMess.Aarhive[this.ArcIndex] = archive;
                     devMess.ArchiveNames[this.ArcIndex] = this.txt_name.Text;
                     this._arcname = this.txt_name.Text;
                     devMess.PresetFlag[this.ArcIndex] = 1;
@@ -299,8 +299,7 @@ namespace AppClient
                 // Strips the suffix, so "115200 bps" gives 115200. "9600  bps" keeps a trailing
                 // space, which Convert.ToInt32 accepts.
                 CSysMess.BaudRate = Convert.ToInt32(this.cob_Rate.Text.Replace(" bps", ""));
-                bool flag = PortHelper.OpenComPort(CSysMess.Port, CSysMess.BaudRate, 8);
-                if (flag)
+                if (PortHelper.OpenComPort(CSysMess.Port, CSysMess.BaudRate, 8))
                 {
                     CSysMess.SystemSet.BaudRate = CSysMess.BaudRate;
                     CSysMess.SystemSet.Port = CSysMess.Port;
